@@ -49,7 +49,7 @@ namespace BravoLin.Managers.Files
 
             string logFilePath;
 
-            bool isNewLogFile = isNewLogFile(data, out logFilePath);
+            bool isNewLogFile = this.isNewLogFile(data, out logFilePath);
             if (write(logFilePath, isNewLogFile, data) == false)
             {
                 return;
