@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Threading;
 
@@ -241,8 +242,13 @@ namespace BravoLin.Utility
         {
             try
             {
-                return Dns.GetHostAddresses(Dns.GetHostName())
-                    .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+                // ループバック以外のアドレスを優先する
+                return NetworkInterface.GetAllNetworkInterfaces()
+                    .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                    .Select(u => u.Address)
+                    .Where(a => a.AddressFamily == AddressFamily.InterNetwork)
+                    .OrderBy(IPAddress.IsLoopback)
+                    .FirstOrDefault();
             }
             catch (Exception)
             {
