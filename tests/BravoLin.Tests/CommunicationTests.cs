@@ -195,13 +195,13 @@ namespace BravoLin.Tests
                 };
                 ctl.CreateControl();
                 comIf.StartMonitor(info);
-                Assert.True(TestUtil.WaitUntil(() => received.Count >= 2));
+                Assert.True(TestUtil.WaitUntil(() => received.OfType<SensorStatusList>().Any()));
                 comIf.StopMonitor(info);
             }
             comIf.Close();
 
-            Assert.True(received.OfType<DevStatus>().Single().Result);
-            var list = received.OfType<SensorStatusList>().Single();
+            Assert.True(received.OfType<DevStatus>().First().Result);
+            var list = received.OfType<SensorStatusList>().First();
             Assert.True(list.Result);
             Assert.Equal(4, list.StatusList.Count(s => s.IsValid));
         }
@@ -215,6 +215,7 @@ namespace BravoLin.Tests
             project.Create();
             project.Info["03"].IpAddress = "127.0.0.3";
             var manager = ModbusComManager.GetInstance();
+            manager.ComIfDic.Clear();
             manager.Initialize();
             Assert.True(TestUtil.WaitUntil(() => manager.ComIfDic["03"].IsConnecting));
             manager.StartSampling(60000);

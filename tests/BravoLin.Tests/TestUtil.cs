@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -23,6 +25,49 @@ namespace BravoLin.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>
+        /// A private field of a form or control, such as one of its child controls.
+        /// </summary>
+        public static T Get<T>(object obj, string name)
+        {
+            for (Type type = obj.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return (T)field.GetValue(obj);
+                }
+            }
+            throw new MissingFieldException(obj.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// Clicks a button that a form or control holds in a private field.
+        /// </summary>
+        public static void Click(object obj, string button)
+        {
+            Get<Button>(obj, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action once a form of type T is shown, from inside its modal loop.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    action(form);
+                }
+            };
+            timer.Start();
         }
     }
 }

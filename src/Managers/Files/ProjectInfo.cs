@@ -307,7 +307,7 @@ namespace BravoLin.Managers.Files
         {
             get
             {   
-                return $"{ViewHelper.GetResourceStr("SensorTitle")}{No}";
+                return string.Format(ViewHelper.GetResourceStr("SensorTitle"), No);
             }
         }
         public int Angle { get; set; }

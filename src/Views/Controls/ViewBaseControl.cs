@@ -3,7 +3,7 @@ using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
 using BravoLin.Properties;
 using BravoLin.Utility;
-using BravoLin.Utility.Constants;
+using static BravoLin.Utility.Constants;
 using System;
 using System.Windows.Forms;
 

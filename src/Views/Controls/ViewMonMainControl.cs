@@ -1,6 +1,6 @@
 using BravoLin.Managers.Files;
 using BravoLin.Managers.ModbusCom.ComData;
-using BravoLin.Managers.ModbusCom.ModbusComInterface;
+using static BravoLin.Managers.ModbusCom.ModbusComInterface;
 using BravoLin.Utility;
 using BravoLin.Views.Forms;
 using System;
@@ -195,7 +195,14 @@ namespace BravoLin.Views.Controls
             }
 
             DataGridView dgvList = sender as DataGridView;
-            string no = dgvList[(int)SListClmIndex.No, e.RowIndex].Value.ToString();
+            // Under Mono, Rows.Add enters the new row before its values are set, so there is no
+            // number to show a picture for yet.
+            object noValue = dgvList[(int)SListClmIndex.No, e.RowIndex].Value;
+            if (noValue == null)
+            {
+                return;
+            }
+            string no = noValue.ToString();
 
             // 詳細ボタン
             if ((e.ColumnIndex == (int)SListClmIndex.DetailBtn) &&
@@ -226,7 +233,14 @@ namespace BravoLin.Views.Controls
             }
 
             DataGridView dgvList = sender as DataGridView;
-            string no = dgvList[(int)SListClmIndex.No, e.RowIndex].Value.ToString();
+            // Under Mono, Rows.Add enters the new row before its values are set, so there is no
+            // number to show a picture for yet.
+            object noValue = dgvList[(int)SListClmIndex.No, e.RowIndex].Value;
+            if (noValue == null)
+            {
+                return;
+            }
+            string no = noValue.ToString();
 
             // 詳細ボタン以外
             if (e.ColumnIndex != (int)SListClmIndex.DetailBtn)

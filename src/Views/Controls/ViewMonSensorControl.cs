@@ -5,9 +5,10 @@ using System.Linq;
 using System.Windows.Forms;
 using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
-using BravoLin.Managers.ModbusCom.ModbusComInterface;
+using static BravoLin.Managers.ModbusCom.ModbusComInterface;
 using BravoLin.Utility;
-using BravoLin.Utility.Constants;
+using static BravoLin.Utility.Constants;
+using BravoLin.Views.Controls.Perts;
 using BravoLin.Views.Forms;
 
 namespace BravoLin.Views.Controls

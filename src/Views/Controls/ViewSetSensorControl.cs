@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
-using BravoLin.Managers.ModbusCom.ModbusComInterface;
+using static BravoLin.Managers.ModbusCom.ModbusComInterface;
 using BravoLin.Utility;
 using BravoLin.Views.Controls.Perts;
 using BravoLin.Views.Forms;
@@ -248,7 +248,7 @@ namespace BravoLin.Views.Controls
 				gboxColorScale.Text = string.Format(ViewHelper.GetResourceStr("Word_ColorScale"), DevSetInfo.TmpUnitStr);
 				switch (DevSetInfo.TmpUnit)
 				{
-				case DevSetInfo.Unit.DegC:
+				case Constants.TmpUnitKind.Celsius:
 					nbtnRangeLower.Minimum = 0m;
 					break;
 				default:

@@ -23,7 +23,7 @@ namespace BravoLin.Views.Forms
         /// Set only by Initialize; the Start button reads it, so Initialize must run before the
         /// dialog is shown.
         /// </summary>
-        private ComData.DevSet devSetInfo;
+        private DevSet devSetInfo;
 
         /// <summary>
         /// Changed only when an entry passes every check, so Cancel or a rejected entry leaves the
@@ -107,7 +107,7 @@ namespace BravoLin.Views.Forms
             this.DialogResult = DialogResult.Cancel;
         }
 
-        public void Initialize(ComData.DevSet devSet, string maxStandardTemp)
+        public void Initialize(DevSet devSet, string maxStandardTemp)
         {
             this.devSetInfo = devSet;
 

@@ -99,7 +99,7 @@ namespace BravoLin.Views.Forms
             {
                 // Any unit other than Hour checks minutes, and setInfo likewise treats anything
                 // that is not Hour as minutes.
-                case ProjectInfo.SamplingInfo.SamplingUnitKind.Min: default: rbtnMin.Checked = true; break;
+                case ProjectInfo.SamplingInfo.SamplingUnitKind.Minute: default: rbtnMin.Checked = true; break;
                 case ProjectInfo.SamplingInfo.SamplingUnitKind.Hour: rbtnHour.Checked = true; break;
             }
         }
@@ -117,7 +117,7 @@ namespace BravoLin.Views.Forms
             Sampling = new ProjectInfo.SamplingInfo
             {
                 Interval = nbtnSampling.Value,
-                Unit = rbtnHour.Checked ? ProjectInfo.SamplingInfo.SamplingUnitKind.Hour : ProjectInfo.SamplingInfo.SamplingUnitKind.Min
+                Unit = rbtnHour.Checked ? ProjectInfo.SamplingInfo.SamplingUnitKind.Hour : ProjectInfo.SamplingInfo.SamplingUnitKind.Minute
             };
         }
 

@@ -105,7 +105,7 @@ namespace BravoLin.Views.Controls.Perts
             // Limits left narrowed by earlier edits are reset before the saved values are loaded.
             this.nbtnRangeUpper.Minimum = 0;
             this.nbtnRangeLower.Maximum = 999.9M;
-            if (devSet.TmpUnit == Define.TemperatureUnit.Fahrenheit)
+            if (devSet.TmpUnit == Constants.TmpUnitKind.Fahrenheit)
             {
                 this.nbtnRangeLower.Minimum = 0;
             }

@@ -1,0 +1,219 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BravoLin.Managers.Files;
+using BravoLin.Managers.ModbusCom;
+using BravoLin.Managers.ModbusCom.ComData;
+using BravoLin.Utility;
+using BravoLin.Views.Controls.Perts;
+using BravoLin.Views.Forms;
+using Xunit;
+
+namespace BravoLin.Tests
+{
+    public class ScreenTests : IClassFixture<DeviceFixture>, System.IDisposable
+    {
+        private readonly DeviceFixture fixture;
+
+        public ScreenTests(DeviceFixture fixture)
+        {
+            this.fixture = fixture;
+            ProjectManager.GetInstance().Create();
+        }
+
+        public void Dispose()
+        {
+            var manager = ModbusComManager.GetInstance();
+            manager.Close();
+            manager.ComIfDic.Clear();
+        }
+
+        private static Form showOnForm(Control ctl)
+        {
+            var form = new Form { ClientSize = ctl.Size };
+            form.Controls.Add(ctl);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static string messageOf(System.Action showing)
+        {
+            string message = null;
+            TestUtil.WhenShown<MessageDialog>(d =>
+            {
+                message = TestUtil.Get<Label>(d, "lblMessage").Text;
+                TestUtil.Click(d, "gbtnOK");
+            });
+            showing();
+            return message;
+        }
+
+        [Fact]
+        public void HeatImageIsDrawnFromCellsAndRotated()
+        {
+            var heat = new HeatImageControl();
+            using (showOnForm(heat))
+            {
+                heat.Initialize();
+                short[] values = new short[1024];
+                values[0] = 1000;
+                heat.SetHeatValues(values, 0, 1000, Constants.AngleKind.Angle0);
+                var box = TestUtil.Get<PictureBox>(heat, "pboxHeatImage");
+                var image = (Bitmap)box.Image;
+                Assert.Equal(box.Size, image.Size);
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(2, 2).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(image.Width - 3, 2).ToArgb());
+
+                heat.Rotate(Constants.AngleKind.Angle90, true);
+                image = (Bitmap)box.Image;
+                Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(2, 2).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), image.GetPixel(image.Width - 3, 2).ToArgb());
+                Assert.False(heat.Controls["lblSegNo00"].Visible);
+                Assert.Equal("00", heat.Controls["lblSegNo05"].Text);
+            }
+        }
+
+        private MonitorTabSetThresholdControl showThresholds(out Form form)
+        {
+            var project = ProjectManager.GetInstance();
+            project.Info.CurrentDeviceNo = "01";
+            var comIf = new ModbusComInterface(project.Info["01"]);
+            project.Info["01"].IpAddress = "127.0.0.1";
+            comIf.StartProc(false);
+            Assert.True(TestUtil.WaitUntil(() => comIf.IsConnecting));
+            ModbusComManager.GetInstance().ComIfDic["01"] = comIf;
+
+            var ctl = new MonitorTabSetThresholdControl();
+            form = showOnForm(ctl);
+            var devSet = new DevSet("01", ModbusComExecuter.FuncCode.Read);
+            comIf.ReadWriteCom(devSet);
+            ctl.Initialize(devSet);
+            return ctl;
+        }
+
+        [Fact]
+        public void AutomaticThresholdsFillGridAndAreWritten()
+        {
+            Form form;
+            var ctl = showThresholds(out form);
+            using (form)
+            {
+                var seg = new SegmentTemp("01", "01") { InternalMaxTemp = 300 };
+                seg.SegMaxTemp = Enumerable.Repeat((short)500, 16).ToArray();
+                ctl.RefreshSegTemp(seg);
+
+                TestUtil.WhenShown<CautionThresholdSetDialog>(d =>
+                {
+                    TestUtil.Get<TextBox>(d, "txtMaxStandardTemp").Text = "25";
+                    TestUtil.Click(d, "gbtnStartCalc");
+                });
+                TestUtil.Click(ctl, "gbtnSatrtCalc");
+
+                var grid = TestUtil.Get<DataGridView>(ctl, "dgvSegList");
+                Assert.Equal(new object[] { "50.5", "72.5", "25.5", "47.5" }, Enumerable.Range(3, 4).Select(c => grid[c, 0].Value));
+                Assert.Equal(new object[] { "30.0", "35.0" }, new[] { grid[3, 16].Value, grid[4, 16].Value });
+                Assert.Equal(Color.LightSkyBlue, grid[3, 0].Style.BackColor);
+
+                TestUtil.Click(ctl, "gbtnWrite");
+                var device = fixture.Devices[0];
+                Assert.Equal(new ushort[] { 300, 350, 505, 725, 255, 475 }, new ushort[] { 0xA100, 0xA101, 0xA102, 0xA103, 0xA104, 0xA105 }.Select(a => device[a]));
+                Assert.Equal(Color.White, grid[3, 0].Style.BackColor);
+            }
+        }
+
+        [Theory]
+        [InlineData(3, "25", "25.0")]
+        [InlineData(3, "abc", null)]
+        [InlineData(4, "1000", null)]
+        [InlineData(4, "12.34", null)]
+        [InlineData(5, "0", null)]
+        public void ThresholdCellInputIsChecked(int column, string input, string expected)
+        {
+            Form form;
+            var ctl = showThresholds(out form);
+            using (form)
+            {
+                var grid = TestUtil.Get<DataGridView>(ctl, "dgvSegList");
+                object before = grid[column, 0].Value;
+                grid.CurrentCell = grid[column, 0];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = input;
+                grid.EndEdit();
+                Assert.Equal(expected ?? before, grid[column, 0].Value);
+            }
+        }
+
+        [Fact]
+        public void IpSettingDialogChecksAddressesInOrder()
+        {
+            ProjectManager.GetInstance().Info["02"].IpAddress = "127.0.0.2";
+            using (var dialog = new IpSet_SetDialog())
+            {
+                dialog.Show();
+                var ip = TestUtil.Get<TextBox>(dialog, "txtIpAdr");
+                var mask = TestUtil.Get<TextBox>(dialog, "txtSubnetMask");
+                var gateway = TestUtil.Get<TextBox>(dialog, "txtDefaultGateway");
+                System.Action next = () => TestUtil.Click(dialog, "gbtnNext");
+
+                ip.Text = "300.1.1.1";
+                Assert.Equal(ViewHelper.GetResourceStr("Msg_Unavailable", "Word_IpAddress"), messageOf(next));
+                ip.Text = "127.0.0.2";
+                mask.Text = "255.0.255.0";
+                Assert.Equal(ViewHelper.GetResourceStr("Msg_Unavailable", "Word_SubnetMask"), messageOf(next));
+                mask.Text = "255.255.255.0";
+                gateway.Text = "";
+                Assert.Equal(ViewHelper.GetResourceStr("Msg_Unavailable", "Word_DefaultGateway"), messageOf(next));
+                gateway.Text = "0.0.0.0";
+                Assert.Equal(ViewHelper.GetResourceStr("Msg_IpSetIpDuplicate"), messageOf(next));
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+
+                ip.Text = "127.0.0.9";
+                next();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void SystemSettingsDialogReturnsChoices()
+        {
+            using (var dialog = new SystemSetDialog())
+            {
+                TestUtil.WhenShown<SystemSetDialog>(d =>
+                {
+                    TestUtil.Get<RadioButton>(d, "rbtnJapanese").Checked = true;
+                    TestUtil.Get<RadioButton>(d, "rbtnHour").Checked = true;
+                    TestUtil.Get<NumericUpDown>(d, "nbtnSampling").Value = 5;
+                    TestUtil.Click(d, "gbtnOK");
+                });
+                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+                Assert.Equal(Constants.LanguageKind.JP, dialog.LngKind);
+                Assert.Equal(5 * 3600000, dialog.Sampling.IntervalMilliSec);
+            }
+        }
+
+        [Theory]
+        [InlineData("gbtnOverWrite", ProjectSaveDialog.Result.OverWrite)]
+        [InlineData("gbtnNotSave", ProjectSaveDialog.Result.NotSave)]
+        [InlineData("gbtnCancel", ProjectSaveDialog.Result.Cancel)]
+        public void ProjectSaveDialogReturnsChoice(string button, ProjectSaveDialog.Result expected)
+        {
+            string path = Path.GetTempFileName();
+            ProjectManager.GetInstance().Save(path);
+            ProjectManager.GetInstance().Load(path);
+            using (var dialog = new ProjectSaveDialog())
+            {
+                bool overwriteEnabled = false;
+                TestUtil.WhenShown<ProjectSaveDialog>(d =>
+                {
+                    overwriteEnabled = TestUtil.Get<Button>(d, "gbtnOverWrite").Enabled;
+                    TestUtil.Click(d, button);
+                });
+                dialog.ShowDialog();
+                Assert.True(overwriteEnabled);
+                Assert.Equal(expected, dialog.DlgResult);
+            }
+        }
+    }
+}
