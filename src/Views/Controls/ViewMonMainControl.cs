@@ -195,14 +195,7 @@ namespace BravoLin.Views.Controls
             }
 
             DataGridView dgvList = sender as DataGridView;
-            // Under Mono, Rows.Add enters the new row before its values are set, so there is no
-            // number to show a picture for yet.
-            object noValue = dgvList[(int)SListClmIndex.No, e.RowIndex].Value;
-            if (noValue == null)
-            {
-                return;
-            }
-            string no = noValue.ToString();
+            string no = dgvList[(int)SListClmIndex.No, e.RowIndex].Value.ToString();
 
             // 詳細ボタン
             if ((e.ColumnIndex == (int)SListClmIndex.DetailBtn) &&
