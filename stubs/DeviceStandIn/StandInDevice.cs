@@ -337,6 +337,11 @@ namespace BravoLin.Stubs
                             regs[KIND_REG + n - 1] = (ushort)(values[i] == 2 && n <= sensorCount ? 1 : 0);
                         }
                     }
+                    if (a == CMD + 4 && values[i] >= 1 && values[i] <= MaxSensors)
+                    {
+                        // センサー位置登録で位置異常を解除
+                        regs[statusBase(values[i])] &= unchecked((ushort)~PosError);
+                    }
                     for (int n = 1; a == CMD + 5 && n <= sensorCount; n++)
                     {
                         // 最大温度リセット

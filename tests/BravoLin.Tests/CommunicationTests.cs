@@ -132,6 +132,11 @@ namespace BravoLin.Tests
                 var reset = readWrite(comIf, new Command("02", Command.CommandKind.ResetMaxTemp, 1));
                 Assert.True(reset.Result);
                 Assert.Equal(1, device[0xD005]);
+
+                device[0x0501] |= StandInDevice.PosError;
+                Assert.Equal(Constants.SensorStatus.PosDevError, readWrite(comIf, new SensorStatus("02", "02")).SensorStatusNonComErr);
+                Assert.True(readWrite(comIf, new Command("02", Command.CommandKind.RegSensorPos, 2)).Result);
+                Assert.Equal(Constants.SensorStatus.None, readWrite(comIf, new SensorStatus("02", "02")).SensorStatusNonComErr);
             }
             finally
             {
