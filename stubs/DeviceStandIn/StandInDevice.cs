@@ -431,6 +431,25 @@ namespace BravoLin.Stubs
                 regs[b + 21 + s] = Math.Max(regs[b + 21 + s], regs[b + 5 + s]);
                 regs[b + 37 + s] = (ushort)clamp(seg[s] + 15);
             }
+            // 注意状態ワード：内部温度、各セグメントの温度と内部温度との差を、保持しているしきい値と比較する
+            int th = THRESHOLD + 0x100 * (n - 1);
+            int word = level(regs[b + 2], regs[b + 4], th, 0x0002, 0x0080, 0x0001, 0x0040);
+            for (int s = 0; s < 16; s++)
+            {
+                int dif = regs[b + 5 + s] - regs[b + 2];
+                word |= level(regs[b + 5 + s], regs[b + 37 + s], th + 2 + 4 * s, 0x0008, 0x0200, 0x0004, 0x0100)
+                    | (dif > 0 ? level(dif, dif, th + 4 + 4 * s, 0x0020, 0, 0x0010, 0) : 0);
+            }
+            regs[b + 1] = (ushort)word;
+        }
+
+        /// <summary>
+        /// 現在温度と到達予測温度を、thに保持された(警告,注意)しきい値と比較し、注意・注意予兆・警告・警告予兆の順に該当するビットを返します。
+        /// </summary>
+        private int level(int cur, int arrival, int th, int caution, int preCaution, int warning, int preWarning)
+        {
+            short w = (short)regs[th], c = (short)regs[th + 1];
+            return cur >= c ? caution : arrival >= c ? preCaution : cur >= w ? warning : arrival >= w ? preWarning : 0;
         }
 
         private bool isWritable(int a)

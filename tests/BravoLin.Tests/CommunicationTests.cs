@@ -128,6 +128,14 @@ namespace BravoLin.Tests
                 Threshold temp, dif;
                 readWrite(comIf, new SensorCautionThreshold("02", "03", ModbusComExecuter.FuncCode.Read)).GetSegThreshold("15", out temp, out dif);
                 Assert.Equal(725, temp.Caution);
+                Assert.Equal(Constants.CautionStatus.Caution, readWrite(comIf, new SensorStatus("02", "03")).CautionAggregatedStatus);
+                threshold.SensorThreshold.Warning = threshold.SensorThreshold.Caution = 9999;
+                foreach (var item in threshold.SegThresholds)
+                {
+                    item.Warning = item.Caution = 9999;
+                }
+                Assert.True(readWrite(comIf, threshold).Result);
+                Assert.Equal(Constants.CautionStatus.None, readWrite(comIf, new SensorStatus("02", "03")).CautionAggregatedStatus);
 
                 var reset = readWrite(comIf, new Command("02", Command.CommandKind.ResetMaxTemp, 1));
                 Assert.True(reset.Result);
