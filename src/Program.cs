@@ -68,7 +68,11 @@ namespace BravoLin
                 errorLogManager.WriteLog(exception);
             }
 
-            mainForm.IsConfProjectSave = false;
+            // mainForm is still null when the failure came before it was built.
+            if (mainForm != null)
+            {
+                mainForm.IsConfProjectSave = false;
+            }
 
             // アプリケーションの終了
             Application.Exit();

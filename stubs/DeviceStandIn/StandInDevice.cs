@@ -28,7 +28,7 @@ namespace BravoLin.Stubs
 
         private const ushort KIND_BIT = 0x0010, REG_MODE = 0x0010;
         private const int DEV_SET = 0xA000, KIND_REG = 0xA005, THRESHOLD = 0xA100, SERIAL = 0xC005, IP_SET = 0xC200;
-        private const int CMD = 0xD000, AUTO_IP_CMD = 0xF003, HOST_IP = 0xF400, OWN_IP = 0xF402, UDP_DELAY = 30;
+        private const int CMD = 0xD000, AUTO_IP_CMD = 0xF003, HOST_IP = 0xF400, OWN_IP = 0xF402;
 
         private readonly object lockObj = new object();
         private readonly ushort[] regs = new ushort[0x10000];
@@ -39,7 +39,7 @@ namespace BravoLin.Stubs
         private IPAddress address;
         private Socket listener, udp;
         private Thread acceptThread, udpThread;
-        private int shortReplies;
+        private int shortReplies, badReplies;
 
         /// <summary>
         /// コンストラクタ。センサー1..sensorCountが接続済みで、レジスタマップは最低8センサー分です。
@@ -91,6 +91,13 @@ namespace BravoLin.Stubs
         {
             get { lock (lockObj) { return shortReplies; } }
             set { lock (lockObj) { shortReplies = value; } }
+        }
+
+        /// <summary>この後の応答のうち、ユニットIDを誤って返す件数(障害注入用)</summary>
+        public int BadReplies
+        {
+            get { lock (lockObj) { return badReplies; } }
+            set { lock (lockObj) { badReplies = value; } }
         }
 
         /// <summary>保持レジスタの値(温度は最後に読み込まれた時点の値)</summary>
@@ -234,8 +241,7 @@ namespace BravoLin.Stubs
                     {
                         byte[] req = new byte[n];
                         Array.Copy(buf, req, n);
-                        // 送信直後に届いた応答を取りこぼすクライアントのため、少し待ってから応答する
-                        respond(req, reply => { Thread.Sleep(UDP_DELAY); u.SendTo(reply, from); });
+                        respond(req, reply => u.SendTo(reply, from));
                     }
                 }
             }
@@ -254,6 +260,7 @@ namespace BravoLin.Stubs
             int adr = req.Length >= 12 ? getWord(req, 8) : 0, val = req.Length >= 12 ? getWord(req, 10) : 0;
             byte[] pdu = { (byte)(fc | 0x80), (byte)(fc == 0x03 || fc == 0x06 || fc == 0x10 ? 0x03 : 0x01) };
             bool reset = false;
+            byte unit;
             lock (lockObj)
             {
                 if (req.Length >= 12 && (fc == 0x03 || fc == 0x04))
@@ -272,12 +279,14 @@ namespace BravoLin.Stubs
                     pdu = new byte[5];
                     Array.Copy(req, 7, pdu, 0, 5);
                 }
+                unit = (byte)(badReplies > 0 ? 0x00 : 0xFF);
+                badReplies = Math.Max(0, badReplies - 1);
             }
             byte[] reply = new byte[7 + pdu.Length];
             reply[0] = req[0];
             reply[1] = req[1];
             setWord(reply, 4, (ushort)(1 + pdu.Length));
-            reply[6] = 0xFF;
+            reply[6] = unit;
             pdu.CopyTo(reply, 7);
             send(reply);
             if (reset)

@@ -93,6 +93,18 @@ namespace BravoLin.Tests
                 Assert.Equal(1024, values.Length);
                 Assert.Equal((short)device[0x0540 + 1023], values[1023]);
                 Assert.True(values.Distinct().Count() > 1);
+
+                var kind = readWrite(comIf, new SensorKindReg("02"));
+                Assert.False(kind["01"]);
+                device[0xA005] = 1;
+                kind.ComWaitEvent.Reset();
+                Assert.True(readWrite(comIf, kind)["01"]);
+                Assert.Equal(SensorKindReg.WORD_NUM, kind.RegStatusList.Count);
+                device[0xA005] = 0;
+
+                var many = Enumerable.Range(0, 12).Select(i => new DevStatus("02", ComDataBase.ComType.Sync)).ToList();
+                Task.WaitAll(many.Select(s => Task.Factory.StartNew(() => comIf.ReadWriteCom(s), TaskCreationOptions.LongRunning)).ToArray());
+                Assert.All(many, s => Assert.True(s.Result && !s.IsInternalTimeout));
             }
             finally
             {
@@ -259,6 +271,10 @@ namespace BravoLin.Tests
                 device.ShortReplies = 1;
                 Assert.False(readWrite(comIf, new DevStatus("01")).Result);
                 Assert.True(readWrite(comIf, new DevStatus("01")).Result);
+
+                device.BadReplies = 1;
+                Assert.True(readWrite(comIf, new DevStatus("01")).Result);
+                Assert.Equal(0, device.BadReplies);
 
                 Assert.False(readWrite(comIf, new DevStatus("01") { OffsetAddress = 0x9000 }).Result);
                 Assert.True(readWrite(comIf, new DevStatus("01")).Result);

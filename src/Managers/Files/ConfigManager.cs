@@ -73,8 +73,10 @@ namespace BravoLin.Managers.Files
                 // 言語区分
                 Constants.LanguageKind kind;
                 // The value is matched against the enum names. A missing key yields an empty
-                // string, which fails the parse and sends the load into the fallback below.
-                if (Enum.TryParse(this[SECTION_APP_CONFIG, KEY_LANGUAGE], out kind))
+                // string, which fails the parse and sends the load into the fallback below, as does
+                // a number that names no language.
+                if (Enum.TryParse(this[SECTION_APP_CONFIG, KEY_LANGUAGE], out kind)
+                    && Enum.IsDefined(typeof(Constants.LanguageKind), kind))
                 {
                     this.LngKind = kind;
                 }

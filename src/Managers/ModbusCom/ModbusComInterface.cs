@@ -96,7 +96,7 @@ namespace BravoLin.Managers.ModbusCom
         /// <summary>
         /// 監視タイマー情報
         /// </summary>
-        private Dictionary<System.Timers.Timer, MonitorInfo> monitorDic = new Dictionary<System.Timers.Timer, MonitorInfo>();
+        private ConcurrentDictionary<System.Timers.Timer, MonitorInfo> monitorDic = new ConcurrentDictionary<System.Timers.Timer, MonitorInfo>();
 
         /// <summary>
         /// リクエストキュー
@@ -107,6 +107,11 @@ namespace BravoLin.Managers.ModbusCom
         /// 処理停止イベント
         /// </summary>
         private ManualResetEvent procBreak;
+
+        /// <summary>
+        /// 処理停止イベントの排他用
+        /// </summary>
+        private readonly object procBreakLock = new object();
 
         /// <summary>
         /// ブロッキングフラグ
@@ -195,7 +200,11 @@ namespace BravoLin.Managers.ModbusCom
                 // seconds before the disconnect.
                 procBreak = new ManualResetEvent(false);
                 procBreak.WaitOne(10000);   //10sec
-                procBreak = null;
+                lock (procBreakLock)
+                {
+                    procBreak.Dispose();
+                    procBreak = null;
+                }
                 IsStartProc = null;
             }
 
@@ -243,7 +252,7 @@ namespace BravoLin.Managers.ModbusCom
             info.Timer.Start();
             // The timer is started before it is added to monitorDic. A tick that fires first finds
             // no entry and is skipped, and with AutoReset it fires again.
-            monitorDic.Add(info.Timer, info);
+            monitorDic.TryAdd(info.Timer, info);
         }
 
         /// <summary>
@@ -254,7 +263,8 @@ namespace BravoLin.Managers.ModbusCom
             if (info.Timer != null && monitorDic.ContainsKey(info.Timer))
             {
                 //タイマー停止
-                monitorDic.Remove(info.Timer);
+                MonitorInfo removed;
+                monitorDic.TryRemove(info.Timer, out removed);
                 info.Timer.Stop();
                 info.Timer.Close();
                 info.Timer.Dispose();
@@ -394,10 +404,13 @@ namespace BravoLin.Managers.ModbusCom
 
                 //通信：コマンド送信
                 bool result = comExecuter.WriteRegister(send1.OffsetAddress, send1.WordNum, sendDatas, send1.IsTcpIp);
-                if (ctl != null && result == false)
+                if (result == false)
                 {
-                    //ctl内のスレッドで実行する
-                    ctl.Invoke(notifyResult, false);
+                    if (ctl != null)
+                    {
+                        //ctl内のスレッドで実行する
+                        ctl.Invoke(notifyResult, false);
+                    }
                     return;
                 }
 
@@ -406,11 +419,13 @@ namespace BravoLin.Managers.ModbusCom
                 //受信
                 var recvDatas = comExecuter.ReadRegister(send2.OffsetAddress, send2.WordNum, send2.IsTcpIp);
                 send2.CnvRcvDataToObject(recvDatas);
-                // recvDatas is checked only after conversion, and a failure is reported only when
-                // ctl is given. Without ctl the sequence carries on after a failure.
-                if (ctl != null && recvDatas == null)
+                // A failure ends the sequence, and is reported when ctl is given.
+                if (recvDatas == null)
                 {
-                    ctl.Invoke(notifyResult, false);
+                    if (ctl != null)
+                    {
+                        ctl.Invoke(notifyResult, false);
+                    }
                     return;
                 }
 
@@ -420,12 +435,14 @@ namespace BravoLin.Managers.ModbusCom
                 sendDatas = send3.CnvObjectToSndData();
                 //送信
                 result = comExecuter.SendCommand(send3.OffsetAddress, send3.WordNum, sendDatas, send3.IsTcpIp);
-                // The command reply is converted from the earlier AutoIP read data, and the
-                // failure check repeats that same null test.
+                // The command reply carries no data, so only the send result is checked.
                 send3.CnvRcvDataToObject(recvDatas);
-                if (ctl != null && recvDatas == null)
+                if (result == false)
                 {
-                    ctl.Invoke(notifyResult, false);
+                    if (ctl != null)
+                    {
+                        ctl.Invoke(notifyResult, false);
+                    }
                     return;
                 }
 
@@ -501,9 +518,9 @@ namespace BravoLin.Managers.ModbusCom
             if (this.IsStartProc != true) return;
 
             var timer = sender as System.Timers.Timer;
-            if (this.monitorDic.ContainsKey(timer))
+            MonitorInfo info;
+            if (this.monitorDic.TryGetValue(timer, out info))
             {
-                var info = this.monitorDic[timer];
 
                 //周期実行のためタイマーを停止
                 timer.Enabled = false;
@@ -576,12 +593,15 @@ namespace BravoLin.Managers.ModbusCom
                     // The worker loop polls procBreak once per pass. Setting it here wakes Close,
                     // and the queue is cleared so callers already waiting on ComWaitEvent time out
                     // instead of being served after the stop.
-                    if (procBreak != null)
+                    lock (procBreakLock)
                     {
-                        procBreak.Set();
-                        //処理停止のためリクエストキューのクリア
-                        ClearQue();
-                        return;
+                        if (procBreak != null)
+                        {
+                            procBreak.Set();
+                            //処理停止のためリクエストキューのクリア
+                            ClearQue();
+                            return;
+                        }
                     }
 
                     //種別/時間優先でソートして1コマンドづつ処理する
@@ -590,12 +610,15 @@ namespace BravoLin.Managers.ModbusCom
                         // The stop is checked again before each command, so a stop request is seen
                         // within one command rather than after the whole batch. The break leaves
                         // the batch early, and the outer check then returns.
-                        if (procBreak != null)
+                        lock (procBreakLock)
                         {
-                            procBreak.Set();
-                            //処理停止のためリクエストキューのクリア
-                            ClearQue();
-                            break;
+                            if (procBreak != null)
+                            {
+                                procBreak.Set();
+                                //処理停止のためリクエストキューのクリア
+                                ClearQue();
+                                break;
+                            }
                         }
 
                         switch (command.Function)
@@ -669,9 +692,10 @@ namespace BravoLin.Managers.ModbusCom
                 return a.Type - b.Type;
             });
 
-            //処理数を制限
+            //処理数を制限(超えた分はキューへ戻して次回に処理する)
             if (list.Count > REQUEST_QUE_MAX)
             {
+                list.Skip(REQUEST_QUE_MAX).ToList().ForEach(d => requestQue.TryAdd(d));
                 list.RemoveRange(REQUEST_QUE_MAX, list.Count - REQUEST_QUE_MAX);
             }
 
@@ -747,6 +771,11 @@ namespace BravoLin.Managers.ModbusCom
                         if (status.IsInternalTimeout)
                         {
                             abort = true;
+                            break;
+                        }
+                        if (!status.Result)
+                        {
+                            list.Result = false;
                             break;
                         }
                         status.IsValid = true;

@@ -35,6 +35,11 @@ namespace BravoLin.Managers.ModbusCom
         /// </summary>
         private ManualResetEvent samplingStop;
 
+        /// <summary>
+        /// サンプリング停止用イベントの排他用
+        /// </summary>
+        private readonly object samplingLock = new object();
+
         #endregion
 
         #region プロパティ
@@ -102,9 +107,9 @@ namespace BravoLin.Managers.ModbusCom
             }
 
             // A 1 ms first interval makes the first sample run almost at once; the real period is
-            // set at the end of each elapsed handler.
+            // set at the end of each elapsed handler, which rearms the timer for one more tick.
             samplingTimer = new Timer(1);
-            samplingTimer.AutoReset = true;
+            samplingTimer.AutoReset = false;
             samplingTimer.Elapsed += SamplingTimer_Elapsed;
             samplingTimer.Start();
         }
@@ -119,13 +124,24 @@ namespace BravoLin.Managers.ModbusCom
                 return;
             }
 
-            // The handler disables the timer while it samples, so a disabled timer means a pass is
-            // in progress; wait up to 10 s for it to signal before tearing the timer down.
-            if (!samplingTimer.Enabled)
+            // The timer is disabled from each tick until the handler rearms it, so a disabled timer
+            // means a pass is in progress; wait up to 10 s for it to signal before tearing the
+            // timer down. The lock keeps the handler from rearming between the check and the event.
+            lock (samplingLock)
             {
-                samplingStop = new ManualResetEvent(false);
+                if (!samplingTimer.Enabled)
+                {
+                    samplingStop = new ManualResetEvent(false);
+                }
+            }
+            if (samplingStop != null)
+            {
                 samplingStop.WaitOne(10 * 1000);
-                samplingStop = null;
+                lock (samplingLock)
+                {
+                    samplingStop.Dispose();
+                    samplingStop = null;
+                }
             }
 
             samplingTimer.Stop();
@@ -178,22 +194,25 @@ namespace BravoLin.Managers.ModbusCom
             }
 
             // When a stop is waiting, signal it and leave the timer disabled instead of rearming.
-            if (samplingStop != null)
+            lock (samplingLock)
             {
-                samplingStop.Set();
-            }
-            else
-            {
-                // The next wait is the interval minus the time this pass took, e.g. interval 1000
-                // ms and a 300 ms pass gives 700 ms; if the pass took longer, wait 1 ms.
-                double procTime = (DateTime.Now - startDatetime).TotalMilliseconds;
-                double interval = 1;
-                if (samplingInterval > procTime)
+                if (samplingStop != null)
                 {
-                    interval = samplingInterval - procTime;
+                    samplingStop.Set();
                 }
-                timer.Interval = interval;
-                timer.Enabled = true;
+                else
+                {
+                    // The next wait is the interval minus the time this pass took, e.g. interval
+                    // 1000 ms and a 300 ms pass gives 700 ms; if the pass took longer, wait 1 ms.
+                    double procTime = (DateTime.Now - startDatetime).TotalMilliseconds;
+                    double interval = 1;
+                    if (samplingInterval > procTime)
+                    {
+                        interval = samplingInterval - procTime;
+                    }
+                    timer.Interval = interval;
+                    timer.Enabled = true;
+                }
             }
         }
 

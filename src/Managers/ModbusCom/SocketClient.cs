@@ -77,7 +77,7 @@ namespace BravoLin.Managers.ModbusCom
             bool result = false;
             try
             {
-                if (IsConnected)
+                if (client != null)
                 {
                     client.Close();
                 }
@@ -137,8 +137,7 @@ namespace BravoLin.Managers.ModbusCom
 
             Exception error = null;
 
-            // Up to RETRY_COUNT tries; a header, length or data error returns NORMAL with null
-            // rcvData, so those cases end the loop without a retry.
+            // Up to RETRY_COUNT tries; a header, length or data error is retried like an exception.
             for (int i = 0; i < RETRY_COUNT; i++)
             {
                 rc = executeSendReceive(sndData, out rcvData, out error);
@@ -174,13 +173,13 @@ namespace BravoLin.Managers.ModbusCom
         private void clearSocketBuffer()
         {
             byte[] b = new byte[1024];
-            // Drains whatever is already buffered, then sleeps TIMEOUT ms so late bytes of a bad
-            // reply can arrive before the next request; this adds 2 s to every failed reply.
+            // Sleeps TIMEOUT ms so late bytes of a bad reply can arrive, then drains them before
+            // the next request; this adds 2 s to every failed reply.
+            Thread.Sleep(TIMEOUT);
             while (client.Available > 0)
             {
                 try { client.Receive(b); } catch { }
             }
-            Thread.Sleep(TIMEOUT);
         }
 
         /// <summary>
@@ -193,11 +192,12 @@ namespace BravoLin.Managers.ModbusCom
         {
             recvData = new byte[length];
             int rlen = client.Receive(recvData, length, SocketFlags.None);
-            // At most one extra Receive is made, so a reply split into three or more chunks comes
-            // back short.
-            if (rlen < length)
+            // Receives until the length is reached or the peer closes (a Receive of 0 bytes).
+            int n = rlen;
+            while ((rlen < length) && (n > 0))
             {
-                rlen += client.Receive(recvData, rlen, length - rlen, SocketFlags.None);
+                n = client.Receive(recvData, rlen, length - rlen, SocketFlags.None);
+                rlen += n;
             }
             return rlen;
         }
@@ -229,7 +229,7 @@ namespace BravoLin.Managers.ModbusCom
                 {
                     ErrorLogManager.GetInstance().WriteLog(new Exception("Header 未受信"));
                     clearSocketBuffer();
-                    return result;
+                    return RETURN_CODE.EXCEPTION;
                 }
 
                 // ヘッダ確認
@@ -239,7 +239,7 @@ namespace BravoLin.Managers.ModbusCom
                 {
                     ErrorLogManager.GetInstance().WriteLog(new Exception("Header エラー"));
                     clearSocketBuffer();
-                    return result;
+                    return RETURN_CODE.EXCEPTION;
                 }
 
                 // データ長確認
@@ -258,7 +258,7 @@ namespace BravoLin.Managers.ModbusCom
                 {
                     ErrorLogManager.GetInstance().WriteLog(new Exception("DataLength エラー"));
                     clearSocketBuffer();
-                    return result;
+                    return RETURN_CODE.EXCEPTION;
                 }
 
                 // 受信データ
@@ -268,7 +268,7 @@ namespace BravoLin.Managers.ModbusCom
                 {
                     ErrorLogManager.GetInstance().WriteLog(new Exception("データ受信 エラー"));
                     clearSocketBuffer();
-                    return result;
+                    return RETURN_CODE.EXCEPTION;
                 }
 
                 // Returns the header and body as one frame, so callers index the body from offset
@@ -297,6 +297,7 @@ namespace BravoLin.Managers.ModbusCom
                 ErrorLogManager.GetInstance().WriteLog(new Exception("ArgumentNullException"));
                 ErrorLogManager.GetInstance().WriteLog(ane);
                 // Dropping the socket makes IsConnected false, so the next SendReceive reconnects.
+                DisConnect();
                 client = null;
                 result = RETURN_CODE.EXCEPTION;
                 exp = ane;
@@ -306,6 +307,7 @@ namespace BravoLin.Managers.ModbusCom
             {
                 ErrorLogManager.GetInstance().WriteLog(new Exception("ObjectDisposedException"));
                 ErrorLogManager.GetInstance().WriteLog(ode);
+                DisConnect();
                 client = null;
                 result = RETURN_CODE.EXCEPTION;
                 exp = ode;
@@ -314,6 +316,7 @@ namespace BravoLin.Managers.ModbusCom
             {
                 ErrorLogManager.GetInstance().WriteLog(new Exception("SecurityException"));
                 ErrorLogManager.GetInstance().WriteLog(se2);
+                DisConnect();
                 client = null;
                 result = RETURN_CODE.EXCEPTION;
                 exp = se2;
@@ -322,6 +325,7 @@ namespace BravoLin.Managers.ModbusCom
             {
                 ErrorLogManager.GetInstance().WriteLog(new Exception("Exception"));
                 ErrorLogManager.GetInstance().WriteLog(e3);
+                DisConnect();
                 client = null;
                 result = RETURN_CODE.EXCEPTION;
                 exp = e3;
@@ -359,6 +363,7 @@ namespace BravoLin.Managers.ModbusCom
 
                 // 受信処理
                 udpRcvBuf = new byte[1024];
+                isUdpRcv = false;
                 // The receive is posted before sending so a fast reply is not lost.
                 tmpClient.BeginReceiveFrom(udpRcvBuf, 0, udpRcvBuf.Length,
                                     SocketFlags.None, ref rcvEndPoint,
@@ -368,7 +373,6 @@ namespace BravoLin.Managers.ModbusCom
                 tmpClient.SendTo(sndData, sendEndPoint);
 
                 int totalTimeout = 0;
-                isUdpRcv = false;
                 // Polls every 100 ms for up to TIMEOUT_UDP (10 s); the first datagram that arrives
                 // ends the wait.
                 while (!isUdpRcv)
@@ -383,13 +387,12 @@ namespace BravoLin.Managers.ModbusCom
                         result = RETURN_CODE.TIMEOUT;
                         break;
                     }
+                }
 
-                    if (isUdpRcv)
-                    {
-                        // The flag is set before the callback copies the data, so this copy can
-                        // read a buffer from an earlier exchange or null.
-                        rcvData = udpRcvBufTmp;
-                    }
+                if (isUdpRcv)
+                {
+                    // The callback sets the flag only after it has copied the data.
+                    rcvData = udpRcvBufTmp;
                 }
             }
             catch (Exception ex)
@@ -414,9 +417,6 @@ namespace BravoLin.Managers.ModbusCom
         {
             try
             {
-                // Set first, so the waiting loop stops even if EndReceiveFrom throws.
-                isUdpRcv = true;
-
                 //引数からソケットを取得
                 Socket s = (Socket)ar.AsyncState;
                 EndPoint ep = new IPEndPoint(IPAddress.Any, UDP_RCV_PORT_NO);
@@ -427,6 +427,8 @@ namespace BravoLin.Managers.ModbusCom
 
                 udpRcvBufTmp = new byte[len];
                 Array.Copy(udpRcvBuf, udpRcvBufTmp, len);
+                // Set last, so a failed receive leaves the waiting loop to time out.
+                isUdpRcv = true;
             }
             catch (Exception ex)
             {

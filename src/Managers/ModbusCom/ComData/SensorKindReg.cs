@@ -82,13 +82,12 @@ namespace BravoLin.Managers.ModbusCom.ComData
             if (data != null)
             {
                 // Each 16-bit word gives one flag, and any non-zero value means the sensor is
-                // registered.
+                // registered. A new read replaces the flags of the one before.
+                RegStatusList.Clear();
                 for (int i = 0; i < (data.Length / 2); i++)
                 {
                     if (byteToUInt16(data, i * 2) == 0)
                     {
-                        // The method only adds to the list, so reading twice on the same instance
-                        // doubles its length.
                         RegStatusList.Add(false);
                     }
                     else

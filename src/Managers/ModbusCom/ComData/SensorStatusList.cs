@@ -256,9 +256,8 @@ namespace BravoLin.Managers.ModbusCom.ComData
                 return;
             }
 
-            // This maps by position. It assumes StatusList has at least as many entries as the
-            // register list, which holds MAX_SENSOR entries after one read.
-            for (int i = 0; i < regSt.RegStatusList.Count; i++)
+            // This maps by position, over the sensors that both lists hold.
+            for (int i = 0; (i < regSt.RegStatusList.Count) && (i < this.StatusList.Count); i++)
             {
                 this.StatusList[i].IsValid = regSt.RegStatusList[i];
             }
