@@ -1,11 +1,13 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BravoLin.Managers.Files;
 using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
 using BravoLin.Utility;
+using BravoLin.Views.Controls;
 using BravoLin.Views.Controls.Perts;
 using BravoLin.Views.Forms;
 using Xunit;
@@ -75,7 +77,39 @@ namespace BravoLin.Tests
             }
         }
 
-        private MonitorTabSetThresholdControl showThresholds(out Form form)
+        [Fact]
+        public void PartialRepaintDrawsWholeControl()
+        {
+            foreach (Control ctl in new Control[] { new BorderLabel(), new GradationButton() })
+            using (var bmp = new Bitmap(80, 40))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                ctl.Size = bmp.Size;
+                var clip = new Rectangle(20, 10, 40, 20);
+                g.SetClip(clip);
+                typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctl, new object[] { new PaintEventArgs(g, clip) });
+                Assert.Equal(bmp.GetPixel(40, 20), bmp.GetPixel(20, 20));
+            }
+        }
+
+        [Fact]
+        public void AutoRangeTakesImageExtremes()
+        {
+            ProjectManager.GetInstance().Info.CurrentDeviceNo = "01";
+            var ctl = new MonitorTabHeatImageControl();
+            using (showOnForm(ctl))
+            {
+                ctl.Initialize(new DevSet("01", ModbusComExecuter.FuncCode.Read));
+                short[] values = new short[1024];
+                values[0] = -25;
+                values[1] = 453;
+                ctl.SetHeatValues(values);
+                TestUtil.Click(ctl, "gbtnAutoRange");
+                Assert.Equal(new[] { 0m, 45.3m }, new[] { "nbtnRangeLower", "nbtnRangeUpper" }.Select(n => TestUtil.Get<NumericUpDown>(ctl, n).Value));
+            }
+        }
+
+        private static ModbusComInterface connectDevice1()
         {
             var project = ProjectManager.GetInstance();
             project.Info.CurrentDeviceNo = "01";
@@ -84,6 +118,31 @@ namespace BravoLin.Tests
             comIf.StartProc(false);
             Assert.True(TestUtil.WaitUntil(() => comIf.IsConnecting));
             ModbusComManager.GetInstance().ComIfDic["01"] = comIf;
+            return comIf;
+        }
+
+        [Fact]
+        public void StartMonitoringRegistersSensorsThenShowsMain()
+        {
+            var comIf = connectDevice1();
+            var view = new ViewSetMainControl();
+            bool? blockingAtChange = null;
+            view.ChangeViewEvent += e => blockingAtChange = comIf.IsBlocking || !comIf.IsConnecting;
+            using (showOnForm(view))
+            {
+                view.PreEnterView();
+                view.EnterView();
+                TestUtil.Click(view, "gbtnStartMonitor");
+                Assert.True(TestUtil.WaitUntil(() => blockingAtChange != null));
+                view.ExitView();
+            }
+            Assert.False(blockingAtChange);
+            Assert.Equal(1, fixture.Devices[0][0xA005]);
+        }
+
+        private MonitorTabSetThresholdControl showThresholds(out Form form)
+        {
+            var comIf = connectDevice1();
 
             var ctl = new MonitorTabSetThresholdControl();
             form = showOnForm(ctl);
@@ -197,6 +256,7 @@ namespace BravoLin.Tests
         [InlineData("gbtnOverWrite", ProjectSaveDialog.Result.OverWrite)]
         [InlineData("gbtnNotSave", ProjectSaveDialog.Result.NotSave)]
         [InlineData("gbtnCancel", ProjectSaveDialog.Result.Cancel)]
+        [InlineData(null, ProjectSaveDialog.Result.Cancel)]
         public void ProjectSaveDialogReturnsChoice(string button, ProjectSaveDialog.Result expected)
         {
             string path = Path.GetTempFileName();
@@ -208,7 +268,14 @@ namespace BravoLin.Tests
                 TestUtil.WhenShown<ProjectSaveDialog>(d =>
                 {
                     overwriteEnabled = TestUtil.Get<Button>(d, "gbtnOverWrite").Enabled;
-                    TestUtil.Click(d, button);
+                    if (button == null)
+                    {
+                        d.Close();
+                    }
+                    else
+                    {
+                        TestUtil.Click(d, button);
+                    }
                 });
                 dialog.ShowDialog();
                 Assert.True(overwriteEnabled);

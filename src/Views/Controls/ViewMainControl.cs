@@ -226,7 +226,7 @@ namespace BravoLin.Views.Controls
         private void gbtnLogFolder_Click(object sender, EventArgs e)
         {
             // Opens Explorer at the log folder.
-            Process.Start("EXPLORER.EXE", Constants.GetLogPath());
+            Process.Start("EXPLORER.EXE", Constants.GetLogPath())?.Dispose();
         }
         #endregion
 

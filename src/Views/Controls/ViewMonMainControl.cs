@@ -533,9 +533,10 @@ namespace BravoLin.Views.Controls
                         // sensor is registered.
                         dgvSensor.SetButtonColumnReadOnly(true, (int)SListClmIndex.DetailBtn, i);
                     }
-                    else if ((sRegStInfo != null) && sRegStInfo.RegStatusList[i])
+                    else if (sRegStInfo != null)
                     {
-                        dgvSensor.SetButtonColumnReadOnly(false, (int)SListClmIndex.DetailBtn, i);
+                        // Only a registered sensor's detail button is unlocked.
+                        dgvSensor.SetButtonColumnReadOnly(!sRegStInfo.RegStatusList[i], (int)SListClmIndex.DetailBtn, i);
                     }
 
                     // センサ異常

@@ -424,7 +424,7 @@ namespace BravoLin.Views.Controls
         /// <summary>
         /// 測定モード開始ボタンイベント
         /// </summary>
-        private void gbtnStartMonitor_Click(object sender, EventArgs e)
+        private async void gbtnStartMonitor_Click(object sender, EventArgs e)
         {
             // The button stays disabled during the two device commands, so a repeat click cannot
             // send them twice.
@@ -446,9 +446,9 @@ namespace BravoLin.Views.Controls
 
             //すべてのセンサー登録(これはエラーになったら止める)
             Command cmd2 = new Command(this.curDevInfo.No, Command.CommandKind.RegSensor, 2);
-            // Sensor registration runs as a blocking command. notifyMonitor ignores notices while
-            // IsBlocking is true.
-            this.comIf.Blocking(cmd2, true);
+            // Sensor registration runs as a blocking command and is awaited, reconnection included.
+            // notifyMonitor ignores notices while IsBlocking is true.
+            await this.comIf.Blocking(cmd2, true);
             if (!cmd2.Result)
             {
                 using (MessageDialog dlg = new MessageDialog())

@@ -348,6 +348,10 @@ namespace BravoLin.Views.Controls
 			}
 			catch (Exception)
 			{
+				using (MessageDialog messageDialog = new MessageDialog())
+				{
+					messageDialog.ShowDialog(this, ViewHelper.GetResourceStr("Msg_ImageError"));
+				}
 			}
 		}
 

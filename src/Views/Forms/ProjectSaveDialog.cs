@@ -17,7 +17,10 @@ namespace BravoLin.Views.Forms
             Cancel
         }
 
-        public Result DlgResult { get; private set; }
+        /// <summary>
+        /// Closing the dialog without a button counts as Cancel.
+        /// </summary>
+        public Result DlgResult { get; private set; } = Result.Cancel;
         /// <summary>
         /// Set only when SaveAs is chosen.
         /// </summary>

@@ -28,7 +28,7 @@ namespace BravoLin.Views.Controls.Perts
 		{
 			// Base painting runs first so the image, border and text drawn here end up on top.
 			base.OnPaint(pevent);
-			drawStyle(pevent.Graphics, pevent.ClipRectangle);
+			drawStyle(pevent.Graphics, ClientRectangle);
 		}
 
 		/// <summary>
@@ -47,18 +47,24 @@ namespace BravoLin.Views.Controls.Perts
 			}
 
 			// イメージ部分の描画
-			Bitmap image = ViewHelper.CreateGraphicsImage(this, BackColor, CustomImage, CustomImageAlign, ImageOffset);
-			// Drawing uses the clip rectangle, so a partial repaint places the image and border
-			// relative to the invalidated area rather than the control.
-			gp.DrawImage(image, rect.Location);
+			// Drawing uses the whole control, so a partial repaint keeps the image and border in place.
+			using (Bitmap image = ViewHelper.CreateGraphicsImage(this, BackColor, CustomImage, CustomImageAlign, ImageOffset))
+			{
+				gp.DrawImage(image, rect.Location);
+			}
 
 			// 枠線描画
-			gp.DrawRectangle( new Pen(Color.Black, 2f), rect);
+			using (Pen pen = new Pen(Color.Black, 2f))
+			{
+				gp.DrawRectangle(pen, rect);
+			}
 
 			// Text部分の描画
 			Point textPoint = ViewHelper.GetGraphicsStrPoint(this, gp, Text, TextAlign, Font, CustomImage);
-			SolidBrush foreColorBrush = new SolidBrush(ForeColor);
-			gp.DrawString(Text, Font, foreColorBrush, textPoint.X, textPoint.Y);
+			using (SolidBrush foreColorBrush = new SolidBrush(ForeColor))
+			{
+				gp.DrawString(Text, Font, foreColorBrush, textPoint.X, textPoint.Y);
+			}
 		}
 
 		#region InitializeComponent

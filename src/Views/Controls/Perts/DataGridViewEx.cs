@@ -161,11 +161,11 @@ namespace BravoLin.Views.Controls.Perts
                 return;
             }
 
-            // Only the button column's own ReadOnly flag blocks the click here; a single read-only
-            // button cell still raises CellContentClick.
+            // A read-only button column, or a button cell made read-only by
+            // SetButtonColumnReadOnly, blocks the click here.
             DataGridViewButtonColumn bclm = this.Columns[e.ColumnIndex] as DataGridViewButtonColumn;
 
-            if (bclm != null && bclm.ReadOnly)
+            if (bclm != null && (bclm.ReadOnly || (e.RowIndex >= 0 && this[e.ColumnIndex, e.RowIndex].ReadOnly)))
             {
                 // ボタン列がReadOnly上書きなら終了
                 return;
@@ -225,8 +225,8 @@ namespace BravoLin.Views.Controls.Perts
                 return;
             }
 
-            // A zero count means no row has been highlighted since the list was created, so there
-            // is nothing to restore.
+            // A zero count means no row has been highlighted since the last restore, so there is
+            // nothing to restore.
             if (this.selectBackColorList != null && this.selectBackColorList.Count != 0)
             {
                 for (int i = 0; i < this.Rows[e.RowIndex].Cells.Count; i++)
@@ -240,6 +240,8 @@ namespace BravoLin.Views.Controls.Perts
                         cell.Style.BackColor = this.selectBackColorList[i];
                     }
                 }
+                // The saved colours belong to the row just restored, so they are not used again.
+                this.selectBackColorList.Clear();
             }
         }
 

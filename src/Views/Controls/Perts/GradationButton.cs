@@ -56,7 +56,7 @@ namespace BravoLin.Views.Controls.Perts
         {
             base.OnPaint(pevent);
 
-            this.drawStyle(pevent.Graphics, pevent.ClipRectangle, this.Enabled);
+            this.drawStyle(pevent.Graphics, this.ClientRectangle, this.Enabled);
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -155,7 +155,7 @@ namespace BravoLin.Views.Controls.Perts
             this.getGradationColor(out sColor, out eColor, isEnabled);
 
             // The gradient, the image and its alignment and offset are drawn into one bitmap for
-            // the whole control; it is drawn at the clip origin below.
+            // the whole control; it is drawn at the control's origin below.
             Bitmap backImg = ViewHelper.CreateGradationImage(
                 this,
                 sColor,
@@ -165,9 +165,13 @@ namespace BravoLin.Views.Controls.Perts
                 this.ImageOffset);
 
             gp.DrawImage(backImg, rect.Location);
+            backImg.Dispose();
             // The border uses the control's Enabled state, while the images and text use the
             // isEnabled argument; OnPaint passes the same value for both.
-            gp.DrawRectangle(new Pen(this.getBorderColor(this.Enabled), 2), rect);
+            using (Pen pen = new Pen(this.getBorderColor(this.Enabled), 2))
+            {
+                gp.DrawRectangle(pen, rect);
+            }
             // The text position is worked out with the chosen image, so the text can be placed
             // clear of it.
             Point sp = ViewHelper.GetGraphicsStrPoint(this, gp, this.Text, this.TextAlign, this.Font, mapImage);
@@ -178,11 +182,12 @@ namespace BravoLin.Views.Controls.Perts
                 if (!isEnabled)
                 {
                     // The disabled brush replaces the variable, so the using block disposes the
-                    // white brush it was opened with, not this one.
+                    // white brush it was opened with, and this one is disposed after drawing.
                     strBrash = new SolidBrush(Constants.FgdButtonDis);
                 }
 
                 gp.DrawString(this.Text, this.Font, strBrash, sp.X, sp.Y);
+                strBrash.Dispose();
             }
         }
 

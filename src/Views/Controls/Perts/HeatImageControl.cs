@@ -190,6 +190,9 @@ namespace BravoLin.Views.Controls.Perts
             }
             tooltip.Active = true;
 
+            // A fresh timer per entry, so the handler added below is the only one it runs.
+            tooltipTimer.Dispose();
+            tooltipTimer = new System.Timers.Timer();
             tooltipTimer.Interval = TOOLTIP_TIMER_INTERVAL;
             tooltipTimer.Elapsed +=
                 new System.Timers.ElapsedEventHandler(
@@ -304,7 +307,9 @@ namespace BravoLin.Views.Controls.Perts
             var image = heatImageCreator.Create(this.heatValues, this.pboxHeatImage.Size, scaleLower, scaleUpper, -1, true);
 
             // 温度コマ表示
+            Image oldImage = this.pboxHeatImage.Image;
             this.pboxHeatImage.Image = image;
+            oldImage?.Dispose();
 
             // 角度指定に従いセンサ位置番号の表示状態を変更する
             Rotate(aKind, false);

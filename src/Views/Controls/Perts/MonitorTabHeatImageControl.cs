@@ -81,9 +81,10 @@ namespace BravoLin.Views.Controls.Perts
             // change handler, which narrows them again.
             this.nbtnRangeUpper.Minimum = 0;
             this.nbtnRangeLower.Maximum = 999.9M;
-            // Raw values are tenths of a degree, e.g. 253 becomes 25.3.
-            this.nbtnRangeLower.Value = (decimal)(min / 10.0);
-            this.nbtnRangeUpper.Value = (decimal)(max / 10.0);
+            // Raw values are tenths of a degree, e.g. 253 becomes 25.3. A value below a control's
+            // minimum, such as a pixel under zero degrees, is raised to that minimum.
+            this.nbtnRangeLower.Value = Math.Max(this.nbtnRangeLower.Minimum, (decimal)(min / 10.0));
+            this.nbtnRangeUpper.Value = Math.Max(this.nbtnRangeUpper.Minimum, (decimal)(max / 10.0));
 
         }
         #endregion
