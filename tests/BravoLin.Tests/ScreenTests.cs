@@ -2,6 +2,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BravoLin.Managers.Files;
 using BravoLin.Managers.ModbusCom;
@@ -128,13 +129,17 @@ namespace BravoLin.Tests
             var view = new ViewSetMainControl();
             bool? blockingAtChange = null;
             view.ChangeViewEvent += e => blockingAtChange = comIf.IsBlocking || !comIf.IsConnecting;
+            var context = SynchronizationContext.Current;
             using (showOnForm(view))
             {
+                // The click handler resumes on the UI thread, as it does under Application.Run.
+                SynchronizationContext.SetSynchronizationContext(new TestUtil.ControlContext(view));
                 view.PreEnterView();
                 view.EnterView();
                 TestUtil.Click(view, "gbtnStartMonitor");
                 Assert.True(TestUtil.WaitUntil(() => blockingAtChange != null));
                 view.ExitView();
+                SynchronizationContext.SetSynchronizationContext(context);
             }
             Assert.False(blockingAtChange);
             Assert.Equal(1, fixture.Devices[0][0xA005]);

@@ -52,6 +52,25 @@ namespace BravoLin.Tests
         }
 
         /// <summary>
+        /// Posts to the thread of a control, which WaitUntil pumps. (Mono's own WinForms context posts
+        /// to the thread that first used its class.)
+        /// </summary>
+        public class ControlContext : SynchronizationContext
+        {
+            private readonly Control control;
+
+            public ControlContext(Control control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                control.BeginInvoke(d, state);
+            }
+        }
+
+        /// <summary>
         /// Runs the action once a form of type T is shown, from inside its modal loop.
         /// </summary>
         public static void WhenShown<T>(Action<T> action) where T : Form
