@@ -521,7 +521,6 @@ namespace BravoLin.Managers.ModbusCom
             MonitorInfo info;
             if (this.monitorDic.TryGetValue(timer, out info))
             {
-
                 //周期実行のためタイマーを停止
                 timer.Enabled = false;
                 timer.Interval = info.Interval;
