@@ -134,12 +134,18 @@ namespace BravoLin.Tests
             {
                 // The click handler resumes on the UI thread, as it does under Application.Run.
                 SynchronizationContext.SetSynchronizationContext(new TestUtil.ControlContext(view));
-                view.PreEnterView();
-                view.EnterView();
-                TestUtil.Click(view, "gbtnStartMonitor");
-                Assert.True(TestUtil.WaitUntil(() => blockingAtChange != null));
-                view.ExitView();
-                SynchronizationContext.SetSynchronizationContext(context);
+                try
+                {
+                    view.PreEnterView();
+                    view.EnterView();
+                    TestUtil.Click(view, "gbtnStartMonitor");
+                    Assert.True(TestUtil.WaitUntil(() => blockingAtChange != null));
+                    view.ExitView();
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                }
             }
             Assert.False(blockingAtChange);
             Assert.Equal(1, fixture.Devices[0][0xA005]);
