@@ -44,6 +44,7 @@ namespace BravoLin.Tests
         public CommunicationTests(DeviceFixture fixture)
         {
             this.fixture = fixture;
+            ProjectManager.GetInstance().Create();
         }
 
         private static ModbusComInterface startInterface(string no, string ip)
