@@ -94,6 +94,32 @@ namespace BravoLin.Tests
         }
 
         [Fact]
+        public void GridKeepsLockedButtonsAndRowColours()
+        {
+            var grid = new DataGridViewEx();
+            grid.Columns.Add("No", "No");
+            grid.Columns.Add(new DataGridViewButtonColumn());
+            grid.Rows.Add(2);
+            grid.InitBackColorList(false);
+            grid[0, 0].Style.BackColor = Color.Blue;
+            grid[0, 1].Style.BackColor = Color.Red;
+            grid.SetButtonColumnReadOnly(true, 1, 1);
+            int clicks = 0;
+            grid.CellContentClick += (s, e) => clicks++;
+            System.Action<string, int, int> raise = (name, column, row) => typeof(DataGridViewEx).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+
+            raise("OnCellContentClick", 1, 0);
+            raise("OnCellContentClick", 1, 1);
+            Assert.Equal(1, clicks);
+
+            raise("OnCellEnter", 0, 0);
+            raise("OnCellLeave", 0, 0);
+            raise("OnCellEnter", 1, 1);
+            raise("OnCellLeave", 1, 1);
+            Assert.Equal(new[] { Color.Blue, Color.Red }, new[] { grid[0, 0].Style.BackColor, grid[0, 1].Style.BackColor });
+        }
+
+        [Fact]
         public void AutoRangeTakesImageExtremes()
         {
             ProjectManager.GetInstance().Info.CurrentDeviceNo = "01";
