@@ -11,7 +11,7 @@ namespace BravoLin.Managers.ModbusCom.ComData
         /// <summary>
         /// データ転送ワード数
         /// </summary>
-        public new const ushort WORD_NUM_EX = 37;
+        public const ushort WORD_NUM_EX = 37;
 
         /// <summary>
         /// センサー出力到達予測温度
@@ -63,7 +63,7 @@ namespace BravoLin.Managers.ModbusCom.ComData
             string dNo, string sNo) : base(dNo, sNo)
         {
             // The word count is widened to cover the extended block that follows the basic status
-            // words. The shadowing WORD_NUM_EX constant is what makes this override work.
+            // words.
             this.WordNum = WORD_NUM_EX;
 
             this.SegCurTemp = new short[ModbusComMos.MAX_SEGMENT];
