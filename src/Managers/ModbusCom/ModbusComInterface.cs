@@ -214,15 +214,15 @@ namespace BravoLin.Managers.ModbusCom
         /// <summary>
         /// 接続試行指示
         /// </summary>
-        /// <param name="isBeforeTryWait">試行前Wait時間[ms]</param>
+        /// <param name="beforeTryWait">試行前Wait時間[ms]</param>
         /// <returns>接続結果</returns>
-        public async Task<bool> TryConnect(int isBeforeTryWait)
+        public async Task<bool> TryConnect(int beforeTryWait)
         {
             return await Task.Run(() =>
            {
-               if (isBeforeTryWait > 0)
+               if (beforeTryWait > 0)
                {
-                   Thread.Sleep(isBeforeTryWait);
+                   Thread.Sleep(beforeTryWait);
                }
 
                for (int i = 0; i < TRY_CONNECT_MAX_CNT; i++)
@@ -383,7 +383,7 @@ namespace BravoLin.Managers.ModbusCom
         /// <param name="ctl"></param>
         /// <param name="notifyResult"></param>
         /// <returns></returns>
-        public async Task ConnectAuto(System.Windows.Forms.Control ctl, Action<bool> notifyResult)
+        public async Task ConnectAuto(Control ctl, Action<bool> notifyResult)
         {
             await Task.Run(() => {
                 //ホストIP情報設定
@@ -462,7 +462,7 @@ namespace BravoLin.Managers.ModbusCom
         /// <param name="ipAdr">IPアドレス</param>
         /// <param name="notifyResult">通知デリゲート</param>
         /// <returns></returns>
-        public async Task ConnectFixed(string ipAdr, System.Windows.Forms.Control ctl, Action<bool> notifyResult)
+        public async Task ConnectFixed(string ipAdr, Control ctl, Action<bool> notifyResult)
         {
             await Task.Run(() => {
 
@@ -483,7 +483,7 @@ namespace BravoLin.Managers.ModbusCom
         /// <param name="ctl"></param>
         /// <param name="notifyResult"></param>
         /// <returns></returns>
-        public async Task WriteIpAddress(DevIpAddress ipInfo, System.Windows.Forms.Control ctl, Action<DevIpAddress> notifyResult)
+        public async Task WriteIpAddress(DevIpAddress ipInfo, Control ctl, Action<DevIpAddress> notifyResult)
         {
             await Task.Run(async () =>
             {
@@ -528,12 +528,12 @@ namespace BravoLin.Managers.ModbusCom
                 //種別による通信処理
                 switch (info.Kind)
                 {
-                    case BravoLin.Managers.ModbusCom.ModbusComInterface.MonitorInfo.MonitorKind.ComStatus:
+                    case MonitorInfo.MonitorKind.ComStatus:
                         //通信状態の取得
                         this.monitorComStatus(info);
                         break;
 
-                    case BravoLin.Managers.ModbusCom.ModbusComInterface.MonitorInfo.MonitorKind.SensorStatus:
+                    case MonitorInfo.MonitorKind.SensorStatus:
                         switch (this.SetMonSt)
                         {
                             case SetMonStatus.Set:
@@ -547,17 +547,17 @@ namespace BravoLin.Managers.ModbusCom
                         //センサー状態
                         break;
 
-                    case BravoLin.Managers.ModbusCom.ModbusComInterface.MonitorInfo.MonitorKind.CellTemp:
+                    case MonitorInfo.MonitorKind.CellTemp:
                         //セル温度の取得
                         this.monitorCellTemp(info);
                         break;
 
-                    case BravoLin.Managers.ModbusCom.ModbusComInterface.MonitorInfo.MonitorKind.SegCellTemp:
+                    case MonitorInfo.MonitorKind.SegCellTemp:
                         //セグメント情報を含んだセル温度取得
                         this.monitorSegCellTemp(info);
                         break;
 
-                    case BravoLin.Managers.ModbusCom.ModbusComInterface.MonitorInfo.MonitorKind.SensorSegData:
+                    case MonitorInfo.MonitorKind.SensorSegData:
                         //PIDカテゴリの取得
                         this.monitorSensorSegData(info);
                         break;
@@ -646,9 +646,9 @@ namespace BravoLin.Managers.ModbusCom
                             case ModbusComExecuter.FuncCode.Command:
                                 {
                                     //送信用メッセージへ変換
-                                    var sendDatas1 = command.CnvObjectToSndData();
+                                    var sendDatas = command.CnvObjectToSndData();
                                     //送信
-                                    command.Result = comExecuter.SendCommand(command.OffsetAddress, command.WordNum, sendDatas1, command.IsTcpIp);
+                                    command.Result = comExecuter.SendCommand(command.OffsetAddress, command.WordNum, sendDatas, command.IsTcpIp);
                                     break;
                                 }
                         }
