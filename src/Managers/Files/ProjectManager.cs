@@ -205,7 +205,7 @@ namespace BravoLin.Managers.Files
                 // A name must be non-blank, no longer than 32 characters, and not already used by
                 // a registered device. Otherwise the default name is kept and flagged.
                 if ( data.Trim() != string.Empty &&
-                    (!ViewHelper.IsStrLengthOver(data, 32, out msg)) &&
+                    (!ViewHelper.IsStrLengthOver(data, ProjectDeviceInfo.DEVICE_NAME_BYTE_NUM_MAX, out msg)) &&
                     (!this.Info.IsRegisteredName(data, false))
                    )
                 {

@@ -244,7 +244,7 @@ namespace BravoLin.Managers.Files
                 header += $"{sensor}{item.NoInt}{ViewHelper.GetResourceStr("SLogHeader_Status")}\t";
                 // There are 16 segments, each with a current and a maximum column. Together with
                 // status and the two internal columns, that makes 35 columns per sensor.
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
                 {
                     header += $"{sensor}{item.NoInt}{ViewHelper.GetResourceStr("SLogHeader_CurTemp")}[{i}]\t";
                     header += $"{sensor}{item.NoInt}{ViewHelper.GetResourceStr("SLogHeader_MaxTemp")}[{i}]\t";

@@ -430,7 +430,7 @@ namespace BravoLin.Managers.ModbusCom
                 }
 
                 //通信：コマンド送信
-                var send3 = new Command(No, Command.CommandKind.ChangeAutoIP, 1);
+                var send3 = new Command(No, Command.CommandKind.ChangeAutoIP, Command.COMMAND_PARAM_1);
                 //送信用メッセージへ変換
                 sendDatas = send3.CnvObjectToSndData();
                 //送信
@@ -492,7 +492,7 @@ namespace BravoLin.Managers.ModbusCom
                 // through Blocking, which disconnects and reconnects to devInfo.IpAddress.
                 if (ipInfo.Result)
                 {
-                    Command cmd = new Command(ipInfo.DevNo, Command.CommandKind.SoftwareReset, 1);
+                    Command cmd = new Command(ipInfo.DevNo, Command.CommandKind.SoftwareReset, Command.COMMAND_PARAM_1);
                     await Blocking(cmd);
                     ipInfo.Result = cmd.Result;
                 }

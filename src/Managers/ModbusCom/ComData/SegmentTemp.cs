@@ -70,9 +70,9 @@ namespace BravoLin.Managers.ModbusCom.ComData
             WordNum = WORD_NUM;
             Function = ModbusComExecuter.FuncCode.Read;
             Type = ComType.Monitor;
-            SegCurTemp = new short[16];
-            SegMaxTemp = new short[16];
-            SegArrivalPreTemp = new short[16];
+            SegCurTemp = new short[ModbusComMos.MAX_SEGMENT];
+            SegMaxTemp = new short[ModbusComMos.MAX_SEGMENT];
+            SegArrivalPreTemp = new short[ModbusComMos.MAX_SEGMENT];
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace BravoLin.Managers.ModbusCom.ComData
                 InternalArrivalPreTemp = (short)byteToUInt16(data, cDataOffset);
                 cDataOffset += 2;
 
-                int segmentNum = 16;
+                int segmentNum = ModbusComMos.MAX_SEGMENT;
                 SegCurTemp = new short[segmentNum];
                 for (int i = 0; i < segmentNum; i++)
                 {

@@ -284,14 +284,14 @@ namespace BravoLin.Managers.ModbusCom.ComData
             // Each sensor's status block is 0x0500 words apart: sensor "02" starts at 0x0001 +
             // 0x0500 = 0x0501.
             this.OffsetAddress = (ushort)
-                (OFFSET_ADR_BASE + 0x0500 * sensorIndex);
+                (OFFSET_ADR_BASE + OFFSET_ADR_SENSOR_TEMP * sensorIndex);
 
             // CH1はユニット状態オフセット分を考慮する
             if (sensorIndex == 0)
             {
                 // Sensor "01" is moved 0x0010 words further, to 0x0011, past the unit status words
                 // that share its block.
-                this.OffsetAddress += 0x0010;
+                this.OffsetAddress += START_ADR_SENSOR_TEMP;
             }
             this.WordNum = WORD_NUM;
 
