@@ -66,7 +66,7 @@ namespace BravoLin.Managers.Files
             // failed one.
             IsLngKindError = false;
             // パス
-            string configPath = System.IO.Path.Combine(Constants.GetConfigPath(), FILE_NAME);
+            string configPath = Path.Combine(Constants.GetConfigPath(), FILE_NAME);
             bool res = read(configPath);
             if (res)
             {

@@ -50,7 +50,7 @@ namespace BravoLin.Managers.Files
                     Constants.GetCurrentDirectory(), fileName);
 
                 using (StreamWriter sw = new StreamWriter(
-                    filePath, true, System.Text.Encoding.UTF8))
+                    filePath, true, Encoding.UTF8))
                 {
                     // エラーメッセージ
                     sw.WriteLine(

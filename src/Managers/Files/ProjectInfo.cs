@@ -53,12 +53,12 @@ namespace BravoLin.Managers.Files
             this.IsSamplingError = false;
         }
         /// <summary>
-        /// Builds dviceCnt devices numbered "01".."NN", each with sensorCnt sensors numbered the
+        /// Builds deviceCnt devices numbered "01".."NN", each with sensorCnt sensors numbered the
         /// same way. If a count is zero or negative, the list it controls stays empty.
         /// </summary>
-        public ProjectInfo(int dviceCnt, int sensorCnt) : this()
+        public ProjectInfo(int deviceCnt, int sensorCnt) : this()
         {
-            for (int i = 1; i <= dviceCnt; i++)
+            for (int i = 1; i <= deviceCnt; i++)
             {
                 string dNo = i.ToString("D2");
                 var deviceInfo = new ProjectDeviceInfo(dNo);

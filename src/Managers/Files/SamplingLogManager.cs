@@ -232,9 +232,9 @@ namespace BravoLin.Managers.Files
             var productData = data.DataList[0] as ProductData;
             writer.WriteLine($"Serial No.:\t{productData.SerialNo}");
 
-            var deSet = data.DataList[1] as DevSet;
+            var devSet = data.DataList[1] as DevSet;
             // Only the first letter of the unit's enum name is written.
-            writer.WriteLine($"Unit:\t{deSet.TmpUnit.ToString()[0]}");
+            writer.WriteLine($"Unit:\t{devSet.TmpUnit.ToString()[0]}");
 
             var header = ViewHelper.GetResourceStr("SLogHeader_Datetime") + "\t";
             header += ViewHelper.GetResourceStr("SLogHeader_DevSt") + "\t";

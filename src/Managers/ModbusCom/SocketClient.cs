@@ -379,7 +379,7 @@ namespace BravoLin.Managers.ModbusCom
                 {
                     if (totalTimeout < TIMEOUT_UDP)
                     {
-                        System.Threading.Thread.Sleep(100);
+                        Thread.Sleep(100);
                         totalTimeout += 100;
                     }
                     else
@@ -395,7 +395,7 @@ namespace BravoLin.Managers.ModbusCom
                     rcvData = udpRcvBufTmp;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 result = RETURN_CODE.EXCEPTION;
             }
@@ -430,7 +430,7 @@ namespace BravoLin.Managers.ModbusCom
                 // Set last, so a failed receive leaves the waiting loop to time out.
                 isUdpRcv = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }
