@@ -8,6 +8,6 @@ namespace BravoLin.Utility
         /// <summary>
         /// プロジェクト保存ダイアログの枠下オフセット(ボタンは枠内に配置)
         /// </summary>
-        public const int PROJECT_SAVE_DLG_TITLE = 8;
+        public const int PROJECT_SAVE_DLG_UNDER_OFFSET = 8;
     }
 }

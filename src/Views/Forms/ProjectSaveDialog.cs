@@ -26,7 +26,7 @@ namespace BravoLin.Views.Forms
         /// </summary>
         public string SaveAsFilePath { get; set; }
 
-        public ProjectSaveDialog():base(MessageId.PROJECT_SAVE_DLG_TITLE)
+        public ProjectSaveDialog():base(MessageId.PROJECT_SAVE_DLG_UNDER_OFFSET)
         {
             InitializeComponent();
         }
