@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using BravoLin.Managers;
 using BravoLin.Managers.Files;
 using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
@@ -252,7 +253,7 @@ namespace BravoLin.Views.Controls.Perts
 
             // Rows 0 to 15 are the segments and the last row is the camera centre, matching the 16
             // + 1 layout built by iniThreshold.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
             {
                 row = this.dgvSegList.Rows[i];
 
@@ -365,15 +366,13 @@ namespace BravoLin.Views.Controls.Perts
             // of this method, so a calculation always has temperatures to work from.
             this.segmentTempInfo = segTemp;
 
-            int j = 0;
-            // Both SegCurTemp and SegMaxTemp need at least 16 entries. j advances with i.
-            for (int i = 0; i < 16; i++)
+            // Both SegCurTemp and SegMaxTemp need at least 16 entries.
+            for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
             {
                 DataGridViewRow row = this.dgvSegList.Rows[i];
 
-                row.Cells[(int)SegListClmIndex.CurTemp].Value = Constants.CnvTempToDispValue(segTemp.SegCurTemp[j]);
-                row.Cells[(int)SegListClmIndex.MaxTemp].Value = Constants.CnvTempToDispValue(segTemp.SegMaxTemp[j]);
-                j++;
+                row.Cells[(int)SegListClmIndex.CurTemp].Value = Constants.CnvTempToDispValue(segTemp.SegCurTemp[i]);
+                row.Cells[(int)SegListClmIndex.MaxTemp].Value = Constants.CnvTempToDispValue(segTemp.SegMaxTemp[i]);
             }
 
             DataGridViewRow sensorRow = this.dgvSegList.Rows[this.dgvSegList.Rows.Count - 1];
@@ -400,8 +399,8 @@ namespace BravoLin.Views.Controls.Perts
 
             // 画面UI更新
             this.dgvSegList.Rows.Clear();
-            string nonName;
-            for (int i = 0; i < 16; i++)
+            string internalName;
+            for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
             {
                 string segNo = i.ToString("D2");
 
@@ -422,10 +421,10 @@ namespace BravoLin.Views.Controls.Perts
             }
 
             // サーマルカメラセンター温度
-            nonName = ViewHelper.GetResourceStr("Word_Internal");
+            internalName = ViewHelper.GetResourceStr("Word_Internal");
             // Only five values are given, so the centre row's DIF cells are left unset.
             this.dgvSegList.Rows.Add(new object[] {
-                        nonName,
+                        internalName,
                         string.Empty,
                         string.Empty,
                         this.ThresholdInfo.SensorThreshold.WarningDispValue,
@@ -451,12 +450,12 @@ namespace BravoLin.Views.Controls.Perts
             {
                 // Columns 1 and 2 are read-only and use the list background. Columns 3 to 6 are
                 // editable and use white.
-                row.Cells[1].Style.BackColor = Constants.BgdList;
-                row.Cells[2].Style.BackColor = Constants.BgdList;
-                row.Cells[3].Style.BackColor = Color.White;
-                row.Cells[4].Style.BackColor = Color.White;
-                row.Cells[5].Style.BackColor = Color.White;
-                row.Cells[6].Style.BackColor = Color.White;
+                row.Cells[(int)SegListClmIndex.CurTemp].Style.BackColor = Constants.BgdList;
+                row.Cells[(int)SegListClmIndex.MaxTemp].Style.BackColor = Constants.BgdList;
+                row.Cells[(int)SegListClmIndex.TempThreshold1].Style.BackColor = Color.White;
+                row.Cells[(int)SegListClmIndex.TempThreshold2].Style.BackColor = Color.White;
+                row.Cells[(int)SegListClmIndex.DifTempThreshold1].Style.BackColor = Color.White;
+                row.Cells[(int)SegListClmIndex.DifTempThreshold2].Style.BackColor = Color.White;
             }
         }
 
@@ -474,7 +473,7 @@ namespace BravoLin.Views.Controls.Perts
             // 基準温度をファイルに保持
             this.curDevInfo.CurrentSensorInfo.ThresholdAutoSetStdTemp[this.devSetInfo.TmpUnitStr] = this.blblAutoStdTemp.Text;
 
-            AutoCalcThreshold calculater = new AutoCalcThreshold(this.devSetInfo.TmpUnit);
+            AutoCalcThreshold calculator = new AutoCalcThreshold(this.devSetInfo.TmpUnit);
 
 
             // カメラセンター値を基準温度で使用
@@ -482,15 +481,15 @@ namespace BravoLin.Views.Controls.Perts
 
             // Raw segment and centre temperatures are divided by 10.0 before use, so 253 becomes
             // 25.3.
-            double sensorW, sensorDif;
-            for (int i = 0; i < 16; i++)
+            double sensorC, sensorW;
+            for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
             {
                 // セグメント最高温度
                 double sSegTemp = this.segmentTempInfo.SegMaxTemp[i] / 10.0;
 
                 // 計算開始
-                double w, c, denser, dif;
-                calculater.CalcSeg(sTemp, sSegTemp, sSensorTemp, out w, out c, out denser, out dif);
+                double w, c, wDif, cDif;
+                calculator.CalcSeg(sTemp, sSegTemp, sSensorTemp, out w, out c, out wDif, out cDif);
 
                 // 計算結果の画面表示
                 row = this.dgvSegList.Rows[i];
@@ -500,18 +499,18 @@ namespace BravoLin.Views.Controls.Perts
                 // through the range check in CellEndEdit.
                 this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold1], c.ToString("0.0"));
                 this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold2], w.ToString("0.0"));
-                this.setCellThreshold(row.Cells[(int)SegListClmIndex.DifTempThreshold1], dif.ToString("0.0"));
-                this.setCellThreshold(row.Cells[(int)SegListClmIndex.DifTempThreshold2], denser.ToString("0.0"));
+                this.setCellThreshold(row.Cells[(int)SegListClmIndex.DifTempThreshold1], cDif.ToString("0.0"));
+                this.setCellThreshold(row.Cells[(int)SegListClmIndex.DifTempThreshold2], wDif.ToString("0.0"));
             }
 
             // カメラセンター値
-            calculater.CalcSensor(sTemp, out sensorDif, out sensorW);
+            calculator.CalcSensor(sTemp, out sensorW, out sensorC);
             row = this.dgvSegList.Rows[this.dgvSegList.Rows.Count - 1];
 
             // The centre row has no DIF columns, so CalcSensor's two outputs fill only columns 3
-            // and 4. Note that sensorW goes to column 3.
-            this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold1], sensorW.ToString("0.0"));
-            this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold2], sensorDif.ToString("0.0"));
+            // and 4. Note that sensorC goes to column 3.
+            this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold1], sensorC.ToString("0.0"));
+            this.setCellThreshold(row.Cells[(int)SegListClmIndex.TempThreshold2], sensorW.ToString("0.0"));
         }
 
         /// <summary>
@@ -534,7 +533,7 @@ namespace BravoLin.Views.Controls.Perts
                 {
                     // The highlight is never removed here. It stays until setDefaultBackColor runs
                     // after a successful write or a reload.
-                    cell.Style.BackColor = System.Drawing.Color.LightSkyBlue;
+                    cell.Style.BackColor = Color.LightSkyBlue;
                 }
             }
 
