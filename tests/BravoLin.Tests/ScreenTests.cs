@@ -205,7 +205,7 @@ namespace BravoLin.Tests
                     TestUtil.Get<TextBox>(d, "txtMaxStandardTemp").Text = "25";
                     TestUtil.Click(d, "gbtnStartCalc");
                 });
-                TestUtil.Click(ctl, "gbtnSatrtCalc");
+                TestUtil.Click(ctl, "gbtnStartCalc");
 
                 var grid = TestUtil.Get<DataGridView>(ctl, "dgvSegList");
                 Assert.Equal(new object[] { "50.5", "72.5", "25.5", "47.5" }, Enumerable.Range(3, 4).Select(c => grid[c, 0].Value));

@@ -619,7 +619,7 @@ namespace BravoLin.Views.Controls
             // gbtnLogFolder
             //
             resources.ApplyResources(this.gbtnLogFolder, "gbtnLogFolder");
-            this.gbtnLogFolder.CuntomImageAlign = ContentAlignment.MiddleCenter;
+            this.gbtnLogFolder.CustomImageAlign = ContentAlignment.MiddleCenter;
             this.gbtnLogFolder.DisableImage = null;
             this.gbtnLogFolder.EnableImage = null;
             this.gbtnLogFolder.FlatAppearance.BorderColor = Color.Black;
@@ -632,7 +632,7 @@ namespace BravoLin.Views.Controls
             // gbtnSetSystem
             //
             resources.ApplyResources(this.gbtnSetSystem, "gbtnSetSystem");
-            this.gbtnSetSystem.CuntomImageAlign = ContentAlignment.MiddleCenter;
+            this.gbtnSetSystem.CustomImageAlign = ContentAlignment.MiddleCenter;
             this.gbtnSetSystem.DisableImage = null;
             this.gbtnSetSystem.EnableImage = null;
             this.gbtnSetSystem.FlatAppearance.BorderColor = Color.Black;

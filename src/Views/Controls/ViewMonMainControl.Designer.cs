@@ -41,7 +41,7 @@ namespace BravoLin.Views.Controls
             this.ColumnCaution = new System.Windows.Forms.DataGridViewImageColumn();
             this.ColumnCom = new System.Windows.Forms.DataGridViewImageColumn();
             this.ColumnSensor = new System.Windows.Forms.DataGridViewImageColumn();
-            this.ColumnDetect = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.ColumnDetail = new System.Windows.Forms.DataGridViewButtonColumn();
             this.gbtnResetMaxTemp = new BravoLin.Views.Controls.Perts.GradationButton();
             this.lblBorder = new System.Windows.Forms.Label();
             this.lblTitlePicture = new System.Windows.Forms.Label();
@@ -85,7 +85,7 @@ namespace BravoLin.Views.Controls
             this.ColumnCaution,
             this.ColumnCom,
             this.ColumnSensor,
-            this.ColumnDetect});
+            this.ColumnDetail});
             this.dgvSensor.EnableHeadersVisualStyles = false;
             this.dgvSensor.MultiSelect = false;
             this.dgvSensor.Name = "dgvSensor";
@@ -144,24 +144,24 @@ namespace BravoLin.Views.Controls
             this.ColumnSensor.ReadOnly = true;
             this.ColumnSensor.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             // 
-            // ColumnDetect
+            // ColumnDetail
             // 
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(64, 64, 65);
             dataGridViewCellStyle7.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.FromArgb(64, 64, 65);
-            this.ColumnDetect.DefaultCellStyle = dataGridViewCellStyle7;
-            this.ColumnDetect.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            resources.ApplyResources(this.ColumnDetect, "ColumnDetect");
-            this.ColumnDetect.Name = "ColumnDetect";
-            this.ColumnDetect.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.ColumnDetect.Text = "詳細";
-            this.ColumnDetect.UseColumnTextForButtonValue = true;
+            this.ColumnDetail.DefaultCellStyle = dataGridViewCellStyle7;
+            this.ColumnDetail.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            resources.ApplyResources(this.ColumnDetail, "ColumnDetail");
+            this.ColumnDetail.Name = "ColumnDetail";
+            this.ColumnDetail.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.ColumnDetail.Text = "詳細";
+            this.ColumnDetail.UseColumnTextForButtonValue = true;
             // 
             // gbtnResetMaxTemp
             // 
             resources.ApplyResources(this.gbtnResetMaxTemp, "gbtnResetMaxTemp");
-            this.gbtnResetMaxTemp.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnResetMaxTemp.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnResetMaxTemp.DisableImage = null;
             this.gbtnResetMaxTemp.EnableImage = null;
             this.gbtnResetMaxTemp.ImageOffset = new System.Drawing.Point(0, 0);
@@ -190,7 +190,7 @@ namespace BravoLin.Views.Controls
             // gbtnRetMain
             // 
             resources.ApplyResources(this.gbtnRetMain, "gbtnRetMain");
-            this.gbtnRetMain.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.gbtnRetMain.CustomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.gbtnRetMain.DisableImage = null;
             this.gbtnRetMain.EnableImage = global::BravoLin.Properties.Resources.Icon_Home;
             this.gbtnRetMain.ImageOffset = new System.Drawing.Point(0, 0);
@@ -247,6 +247,6 @@ namespace BravoLin.Views.Controls
         private System.Windows.Forms.DataGridViewImageColumn ColumnCaution;
         private System.Windows.Forms.DataGridViewImageColumn ColumnCom;
         private System.Windows.Forms.DataGridViewImageColumn ColumnSensor;
-        private System.Windows.Forms.DataGridViewButtonColumn ColumnDetect;
+        private System.Windows.Forms.DataGridViewButtonColumn ColumnDetail;
     }
 }

@@ -316,18 +316,18 @@ namespace BravoLin.Views.Controls
             {
                 // Rows without a status in Tag, such as rows not yet refreshed or rows with no
                 // data, are skipped.
-                object itfCsCodeObj = row.Cells[(int)SListClmIndex.Caution].Tag;
-                if (itfCsCodeObj is Constants.CautionStatus)
+                object cautionStObj = row.Cells[(int)SListClmIndex.Caution].Tag;
+                if (cautionStObj is Constants.CautionStatus)
                 {
-                    Constants.CautionStatus itfCsCode = (Constants.CautionStatus)itfCsCodeObj;
+                    Constants.CautionStatus cautionSt = (Constants.CautionStatus)cautionStObj;
                     // 在籍ステータス
-                    if (itfCsCode == Constants.CautionStatus.PreCaution ||
-                        itfCsCode == Constants.CautionStatus.PreWarning)
+                    if (cautionSt == Constants.CautionStatus.PreCaution ||
+                        cautionSt == Constants.CautionStatus.PreWarning)
                     {
                         if (row.Cells[(int)SListClmIndex.Caution].Value == null)
                         {
                             row.Cells[(int)SListClmIndex.Caution].Value =
-                                ViewHelper.GetCautionImage(itfCsCode, ViewHelper.ImageSizeKind.Middle);
+                                ViewHelper.GetCautionImage(cautionSt, ViewHelper.ImageSizeKind.Middle);
                         }
                         else
                         {

@@ -184,7 +184,7 @@ namespace BravoLin.Views.Controls
             // 
             // gbtnRetMain
             // 
-            this.gbtnRetMain.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.gbtnRetMain.CustomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.gbtnRetMain.DisableImage = null;
             this.gbtnRetMain.EnableImage = global::BravoLin.Properties.Resources.Icon_K6PM;
             resources.ApplyResources(this.gbtnRetMain, "gbtnRetMain");

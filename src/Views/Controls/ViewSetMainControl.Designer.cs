@@ -57,7 +57,7 @@ namespace BravoLin.Views.Controls
             this.ColumnNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnConnect = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnSetPos = new System.Windows.Forms.DataGridViewImageColumn();
-            this.ColumnDetect = new System.Windows.Forms.DataGridViewButtonColumn();
+            this.ColumnDetail = new System.Windows.Forms.DataGridViewButtonColumn();
             this.pnlFooter.SuspendLayout();
             this.gBoxSet.SuspendLayout();
             this.pnlOutInversion.SuspendLayout();
@@ -103,7 +103,7 @@ namespace BravoLin.Views.Controls
             // 
             // gbtnIPSet
             // 
-            this.gbtnIPSet.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnIPSet.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnIPSet.DisableImage = null;
             this.gbtnIPSet.EnableImage = null;
             resources.ApplyResources(this.gbtnIPSet, "gbtnIPSet");
@@ -132,7 +132,7 @@ namespace BravoLin.Views.Controls
             // 
             // gbtnWrite
             // 
-            this.gbtnWrite.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnWrite.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnWrite.DisableImage = null;
             this.gbtnWrite.EnableImage = null;
             resources.ApplyResources(this.gbtnWrite, "gbtnWrite");
@@ -299,7 +299,7 @@ namespace BravoLin.Views.Controls
             this.ColumnNo,
             this.ColumnConnect,
             this.ColumnSetPos,
-            this.ColumnDetect});
+            this.ColumnDetail});
             this.dgvSensor.EnableHeadersVisualStyles = false;
             resources.ApplyResources(this.dgvSensor, "dgvSensor");
             this.dgvSensor.MultiSelect = false;
@@ -319,7 +319,7 @@ namespace BravoLin.Views.Controls
             // 
             // gbtnRetMain
             // 
-            this.gbtnRetMain.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.gbtnRetMain.CustomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.gbtnRetMain.DisableImage = null;
             this.gbtnRetMain.EnableImage = global::BravoLin.Properties.Resources.Icon_Home;
             resources.ApplyResources(this.gbtnRetMain, "gbtnRetMain");
@@ -330,7 +330,7 @@ namespace BravoLin.Views.Controls
             // 
             // gbtnStartMonitor
             // 
-            this.gbtnStartMonitor.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnStartMonitor.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnStartMonitor.DisableImage = null;
             this.gbtnStartMonitor.EnableImage = null;
             resources.ApplyResources(this.gbtnStartMonitor, "gbtnStartMonitor");
@@ -379,19 +379,19 @@ namespace BravoLin.Views.Controls
             this.ColumnSetPos.ReadOnly = true;
             this.ColumnSetPos.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             // 
-            // ColumnDetect
+            // ColumnDetail
             // 
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(64, 64, 65);
             dataGridViewCellStyle7.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.FromArgb(64, 64, 65);
-            this.ColumnDetect.DefaultCellStyle = dataGridViewCellStyle7;
-            this.ColumnDetect.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            resources.ApplyResources(this.ColumnDetect, "ColumnDetect");
-            this.ColumnDetect.Name = "ColumnDetect";
-            this.ColumnDetect.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.ColumnDetect.Text = "詳細";
-            this.ColumnDetect.UseColumnTextForButtonValue = true;
+            this.ColumnDetail.DefaultCellStyle = dataGridViewCellStyle7;
+            this.ColumnDetail.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            resources.ApplyResources(this.ColumnDetail, "ColumnDetail");
+            this.ColumnDetail.Name = "ColumnDetail";
+            this.ColumnDetail.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.ColumnDetail.Text = "詳細";
+            this.ColumnDetail.UseColumnTextForButtonValue = true;
             // 
             // ViewSetMainControl
             // 
@@ -477,6 +477,6 @@ namespace BravoLin.Views.Controls
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnConnect;
         private System.Windows.Forms.DataGridViewImageColumn ColumnSetPos;
-        private System.Windows.Forms.DataGridViewButtonColumn ColumnDetect;
+        private System.Windows.Forms.DataGridViewButtonColumn ColumnDetail;
     }
 }

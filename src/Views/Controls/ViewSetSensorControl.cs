@@ -424,7 +424,7 @@ namespace BravoLin.Views.Controls
 			this.lblTitleSetHeatImage.ForeColor = System.Drawing.Color.White;
 			this.lblTitleSetHeatImage.Name = "lblTitleSetHeatImage";
 			// gbtnRegPos
-			this.gbtnRegPos.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.gbtnRegPos.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.gbtnRegPos.DisableImage = null;
 			this.gbtnRegPos.EnableImage = null;
 			resources.ApplyResources(this.gbtnRegPos, "gbtnRegPos");
@@ -442,7 +442,7 @@ namespace BravoLin.Views.Controls
 			this.gboxColorScale.Name = "gboxColorScale";
 			this.gboxColorScale.TabStop = false;
 			// gbtnAutoRange
-			this.gbtnAutoRange.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.gbtnAutoRange.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.gbtnAutoRange.DisableImage = null;
 			this.gbtnAutoRange.EnableImage = null;
 			resources.ApplyResources(this.gbtnAutoRange, "gbtnAutoRange");
@@ -488,7 +488,7 @@ namespace BravoLin.Views.Controls
 			this.gboxRotation.Name = "gboxRotation";
 			this.gboxRotation.TabStop = false;
 			// gbtnRotation
-			this.gbtnRotation.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.gbtnRotation.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.gbtnRotation.DisableImage = global::BravoLin.Properties.Resources.Icon_Rotation_Dis;
 			this.gbtnRotation.EnableImage = global::BravoLin.Properties.Resources.Icon_Rotation;
 			resources.ApplyResources(this.gbtnRotation, "gbtnRotation");
@@ -517,7 +517,7 @@ namespace BravoLin.Views.Controls
 			this.pboxPicture.Name = "pboxPicture";
 			this.pboxPicture.TabStop = false;
 			// gbtnSelPicture
-			this.gbtnSelPicture.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.gbtnSelPicture.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.gbtnSelPicture.DisableImage = null;
 			this.gbtnSelPicture.EnableImage = null;
 			resources.ApplyResources(this.gbtnSelPicture, "gbtnSelPicture");
@@ -526,7 +526,7 @@ namespace BravoLin.Views.Controls
 			this.gbtnSelPicture.UseVisualStyleBackColor = true;
 			this.gbtnSelPicture.Click += new System.EventHandler(this.gbtnSelPicture_Click);
 			// gbtnRetMain
-			this.gbtnRetMain.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.gbtnRetMain.CustomImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.gbtnRetMain.DisableImage = null;
 			this.gbtnRetMain.EnableImage = global::BravoLin.Properties.Resources.Icon_K6PM;
 			resources.ApplyResources(this.gbtnRetMain, "gbtnRetMain");

@@ -105,7 +105,7 @@ namespace BravoLin.Views.Forms
             // gbtnCancel
             // 
             resources.ApplyResources(this.gbtnCancel, "gbtnCancel");
-            this.gbtnCancel.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnCancel.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnCancel.DisableImage = null;
             this.gbtnCancel.EnableImage = null;
             this.gbtnCancel.ImageOffset = new System.Drawing.Point(0, 0);
@@ -116,7 +116,7 @@ namespace BravoLin.Views.Forms
             // gbtnStartCalc
             // 
             resources.ApplyResources(this.gbtnStartCalc, "gbtnStartCalc");
-            this.gbtnStartCalc.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnStartCalc.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnStartCalc.DisableImage = null;
             this.gbtnStartCalc.EnableImage = null;
             this.gbtnStartCalc.ImageOffset = new System.Drawing.Point(0, 0);

@@ -96,7 +96,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnCancel
             // 
-            this.gbtnCancel.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnCancel.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnCancel.DisableImage = null;
             this.gbtnCancel.EnableImage = null;
             resources.ApplyResources(this.gbtnCancel, "gbtnCancel");
@@ -106,7 +106,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnExecute
             // 
-            this.gbtnExecute.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnExecute.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnExecute.DisableImage = null;
             this.gbtnExecute.EnableImage = null;
             resources.ApplyResources(this.gbtnExecute, "gbtnExecute");

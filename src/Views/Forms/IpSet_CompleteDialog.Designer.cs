@@ -70,7 +70,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnComplete
             // 
-            this.gbtnComplete.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnComplete.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnComplete.DisableImage = null;
             this.gbtnComplete.EnableImage = null;
             resources.ApplyResources(this.gbtnComplete, "gbtnComplete");

@@ -111,7 +111,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnNext
             // 
-            this.gbtnNext.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnNext.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnNext.DisableImage = null;
             this.gbtnNext.EnableImage = null;
             resources.ApplyResources(this.gbtnNext, "gbtnNext");
@@ -122,7 +122,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnCancel
             // 
-            this.gbtnCancel.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnCancel.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnCancel.DisableImage = null;
             this.gbtnCancel.EnableImage = null;
             resources.ApplyResources(this.gbtnCancel, "gbtnCancel");

@@ -47,7 +47,7 @@ namespace BravoLin.Views.Forms
             // gbtnOK
             // 
             resources.ApplyResources(this.gbtnOK, "gbtnOK");
-            this.gbtnOK.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnOK.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnOK.DisableImage = null;
             this.gbtnOK.EnableImage = null;
             this.gbtnOK.ImageOffset = new System.Drawing.Point(0, 0);

@@ -52,7 +52,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnCancel
             // 
-            this.gbtnCancel.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnCancel.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnCancel.DisableImage = null;
             this.gbtnCancel.EnableImage = null;
             resources.ApplyResources(this.gbtnCancel, "gbtnCancel");
@@ -63,7 +63,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnSaveAs
             // 
-            this.gbtnSaveAs.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnSaveAs.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnSaveAs.DisableImage = null;
             this.gbtnSaveAs.EnableImage = null;
             resources.ApplyResources(this.gbtnSaveAs, "gbtnSaveAs");
@@ -74,7 +74,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnOverWrite
             // 
-            this.gbtnOverWrite.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnOverWrite.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnOverWrite.DisableImage = null;
             this.gbtnOverWrite.EnableImage = null;
             resources.ApplyResources(this.gbtnOverWrite, "gbtnOverWrite");
@@ -98,7 +98,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnNotSave
             // 
-            this.gbtnNotSave.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnNotSave.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnNotSave.DisableImage = null;
             this.gbtnNotSave.EnableImage = null;
             resources.ApplyResources(this.gbtnNotSave, "gbtnNotSave");

@@ -53,7 +53,7 @@ namespace BravoLin.Views.Forms
             // gbtnClose
             // 
             resources.ApplyResources(this.gbtnClose, "gbtnClose");
-            this.gbtnClose.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnClose.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnClose.DisableImage = null;
             this.gbtnClose.EnableImage = null;
             this.gbtnClose.ImageOffset = new System.Drawing.Point(0, 0);
@@ -64,7 +64,7 @@ namespace BravoLin.Views.Forms
             // gbtnNew
             // 
             resources.ApplyResources(this.gbtnNew, "gbtnNew");
-            this.gbtnNew.CuntomImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.gbtnNew.CustomImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.gbtnNew.DisableImage = null;
             this.gbtnNew.EnableImage = global::BravoLin.Properties.Resources.Btn_Pjt_New;
             this.gbtnNew.ImageOffset = new System.Drawing.Point(0, 4);
@@ -75,7 +75,7 @@ namespace BravoLin.Views.Forms
             // gbtnOpen
             // 
             resources.ApplyResources(this.gbtnOpen, "gbtnOpen");
-            this.gbtnOpen.CuntomImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.gbtnOpen.CustomImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.gbtnOpen.DisableImage = null;
             this.gbtnOpen.EnableImage = global::BravoLin.Properties.Resources.Btn_Pjt_Opn;
             this.gbtnOpen.ImageOffset = new System.Drawing.Point(0, 4);

@@ -65,7 +65,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnCancel
             // 
-            this.gbtnCancel.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnCancel.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnCancel.DisableImage = null;
             this.gbtnCancel.EnableImage = null;
             resources.ApplyResources(this.gbtnCancel, "gbtnCancel");
@@ -76,7 +76,7 @@ namespace BravoLin.Views.Forms
             // 
             // gbtnOK
             // 
-            this.gbtnOK.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnOK.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnOK.DisableImage = null;
             this.gbtnOK.EnableImage = null;
             resources.ApplyResources(this.gbtnOK, "gbtnOK");

@@ -136,7 +136,7 @@ namespace BravoLin.Views.Controls.Perts
             // gbtnMonitor
             // 
             resources.ApplyResources(this.gbtnMonitor, "gbtnMonitor");
-            this.gbtnMonitor.CuntomImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.gbtnMonitor.CustomImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.gbtnMonitor.DisableImage = global::BravoLin.Properties.Resources.Btn_Mon_Dis;
             this.gbtnMonitor.EnableImage = global::BravoLin.Properties.Resources.Icon_Monitor;
             this.gbtnMonitor.FlatAppearance.BorderColor = System.Drawing.Color.Black;
@@ -149,7 +149,7 @@ namespace BravoLin.Views.Controls.Perts
             // gbtnSet
             // 
             resources.ApplyResources(this.gbtnSet, "gbtnSet");
-            this.gbtnSet.CuntomImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.gbtnSet.CustomImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.gbtnSet.DisableImage = global::BravoLin.Properties.Resources.Btn_Set_Dis;
             this.gbtnSet.EnableImage = global::BravoLin.Properties.Resources.Icon_Set;
             this.gbtnSet.FlatAppearance.BorderColor = System.Drawing.Color.Black;
@@ -162,7 +162,7 @@ namespace BravoLin.Views.Controls.Perts
             // gbtnStopMonitor
             // 
             resources.ApplyResources(this.gbtnStopMonitor, "gbtnStopMonitor");
-            this.gbtnStopMonitor.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnStopMonitor.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnStopMonitor.DisableImage = null;
             this.gbtnStopMonitor.EnableImage = null;
             this.gbtnStopMonitor.FlatAppearance.BorderColor = System.Drawing.Color.Black;

@@ -129,7 +129,7 @@ namespace BravoLin.Views.Controls.Perts
             lblNo.Text = info.No;
             lblName.Text = info.Name;
             this.nameToolTip.SetToolTip(this.lblName, info.Name);
-            lblIP.Text = info.IPAdress;
+            lblIP.Text = info.IpAddress;
 
             // NoInt is -1 when No is not a number, and C# keeps the dividend's sign on %, so -1 %
             // 2 is -1. For example, "3" gives the first colour, while "4" and "abc" both give the
@@ -240,7 +240,7 @@ namespace BravoLin.Views.Controls.Perts
             /// <summary>
             /// IP Address
             /// </summary>
-            public string IPAdress { get; set; }
+            public string IpAddress { get; set; }
 
             /// <summary>
             /// CautionStatus
@@ -266,14 +266,14 @@ namespace BravoLin.Views.Controls.Perts
             {
                 No = no;
                 Name = name;
-                IPAdress = ipAdr;
+                IpAddress = ipAdr;
                 CautionSt = Constants.CautionStatus.None;
 
                 // None is kept unless the address is exactly empty. A null address stays None, so
                 // all buttons stay disabled.
                 MonitorSt = Constants.CtlDeviceMonitorStatus.None;
 
-                //IPAdressが空ならSettingとして初期設定する
+                //IpAddressが空ならSettingとして初期設定する
                 if (ipAdr == string.Empty)
                 {
 

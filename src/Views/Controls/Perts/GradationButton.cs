@@ -31,7 +31,7 @@ namespace BravoLin.Views.Controls.Perts
 
         public Image DisableImage { get; set; }
 
-        public ContentAlignment CuntomImageAlign { get; set; }
+        public ContentAlignment CustomImageAlign { get; set; }
 
         public Point ImageOffset { get; set; }
 
@@ -41,7 +41,7 @@ namespace BravoLin.Views.Controls.Perts
 
         public GradationButton()
         {
-            this.CuntomImageAlign = ContentAlignment.MiddleCenter;
+            this.CustomImageAlign = ContentAlignment.MiddleCenter;
             this.ImageOffset = new Point(0, 0);
             // Popup is the starting style; OnPaint then draws the gradient, image and text over
             // what the base class paints.
@@ -161,7 +161,7 @@ namespace BravoLin.Views.Controls.Perts
                 sColor,
                 eColor,
                 mapImage,
-                this.CuntomImageAlign,
+                this.CustomImageAlign,
                 this.ImageOffset);
 
             gp.DrawImage(backImg, rect.Location);
@@ -176,18 +176,18 @@ namespace BravoLin.Views.Controls.Perts
             // clear of it.
             Point sp = ViewHelper.GetGraphicsStrPoint(this, gp, this.Text, this.TextAlign, this.Font, mapImage);
 
-            SolidBrush strBrash;
-            using (strBrash = new SolidBrush(Color.White))
+            SolidBrush strBrush;
+            using (strBrush = new SolidBrush(Color.White))
             {
                 if (!isEnabled)
                 {
                     // The disabled brush replaces the variable, so the using block disposes the
                     // white brush it was opened with, and this one is disposed after drawing.
-                    strBrash = new SolidBrush(Constants.FgdButtonDis);
+                    strBrush = new SolidBrush(Constants.FgdButtonDis);
                 }
 
-                gp.DrawString(this.Text, this.Font, strBrash, sp.X, sp.Y);
-                strBrash.Dispose();
+                gp.DrawString(this.Text, this.Font, strBrush, sp.X, sp.Y);
+                strBrush.Dispose();
             }
         }
 

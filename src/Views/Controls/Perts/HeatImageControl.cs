@@ -231,14 +231,14 @@ namespace BravoLin.Views.Controls.Perts
             Point clientPoint = this.PointToClient(scrPoint);
             // This makes the cursor position relative to the picture box's top-left corner, which
             // is what the cell lookup expects.
-            Point hazardPoint = new Point(clientPoint.X - pboxHeatImage.Location.X, clientPoint.Y - pboxHeatImage.Location.Y);
-            if (!hazardPoint.Equals(heatImageMousePoint))
+            Point imagePoint = new Point(clientPoint.X - pboxHeatImage.Location.X, clientPoint.Y - pboxHeatImage.Location.Y);
+            if (!imagePoint.Equals(heatImageMousePoint))
             {
                 tooltipTimer.Stop();
                 // Restarting the timer resets the countdown. The tooltip then appears only after
                 // the cursor has rested for the interval.
                 tooltipTimer.Start();
-                heatImageMousePoint = hazardPoint;
+                heatImageMousePoint = imagePoint;
             }
         }
 

@@ -33,7 +33,7 @@ namespace BravoLin.Views.Controls.Perts
             this.btnMeasurRange = new System.Windows.Forms.Button();
             this.pnlTabHeader = new System.Windows.Forms.Panel();
             this.btnSetThreshold = new System.Windows.Forms.Button();
-            this.lablLine = new System.Windows.Forms.Label();
+            this.lblLine = new System.Windows.Forms.Label();
             this.pnlTabPage = new System.Windows.Forms.Panel();
             this.pnlTabHeader.SuspendLayout();
             this.SuspendLayout();
@@ -76,11 +76,11 @@ namespace BravoLin.Views.Controls.Perts
             this.btnSetThreshold.UseVisualStyleBackColor = false;
             this.btnSetThreshold.Click += new System.EventHandler(this.btnTabPage_Click);
             // 
-            // lablLine
+            // lblLine
             // 
-            resources.ApplyResources(this.lablLine, "lablLine");
-            this.lablLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(125)))), ((int)(((byte)(184)))), ((int)(((byte)(229)))));
-            this.lablLine.Name = "lablLine";
+            resources.ApplyResources(this.lblLine, "lblLine");
+            this.lblLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(125)))), ((int)(((byte)(184)))), ((int)(((byte)(229)))));
+            this.lblLine.Name = "lblLine";
             // 
             // pnlTabPage
             // 
@@ -93,7 +93,7 @@ namespace BravoLin.Views.Controls.Perts
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(76)))), ((int)(((byte)(76)))), ((int)(((byte)(80)))));
             this.Controls.Add(this.pnlTabPage);
-            this.Controls.Add(this.lablLine);
+            this.Controls.Add(this.lblLine);
             this.Controls.Add(this.pnlTabHeader);
             this.Name = "MonitorTabControl";
             this.Load += new System.EventHandler(this.MonitorTabControl_Load);
@@ -108,7 +108,7 @@ namespace BravoLin.Views.Controls.Perts
         private System.Windows.Forms.Button btnMeasurRange;
         private System.Windows.Forms.Panel pnlTabHeader;
         private System.Windows.Forms.Button btnSetThreshold;
-        private System.Windows.Forms.Label lablLine;
+        private System.Windows.Forms.Label lblLine;
         private System.Windows.Forms.Panel pnlTabPage;
     }
 }

@@ -76,7 +76,7 @@ namespace BravoLin.Views.Controls.Perts
             // Load runs once, so each page is scaled and the buttons styled only once, before the
             // first page is shown.
             initDesign();
-            chnageTabPage(TabPageKind.HeatImage);
+            changeTabPage(TabPageKind.HeatImage);
         }
         #endregion
 
@@ -91,9 +91,9 @@ namespace BravoLin.Views.Controls.Perts
             Button clickedBtn = sender as Button;
             // Tags "1", "2" and "3" are set in the designer to the TabPageKind values. A button
             // without a Tag throws here. A numeric Tag outside 1 to 3 parses without error, and
-            // then no case in chnageTabPage matches.
+            // then no case in changeTabPage matches.
             TabPageKind page = (TabPageKind)Enum.Parse(typeof(TabPageKind), clickedBtn.Tag.ToString());
-            this.chnageTabPage(page);
+            this.changeTabPage(page);
         }
         #endregion
         #endregion
@@ -174,7 +174,7 @@ namespace BravoLin.Views.Controls.Perts
         /// タブページを切り替えます。
         /// </summary>
         /// <param name="page">表示するタブページ</param>
-        private void chnageTabPage(TabPageKind page)
+        private void changeTabPage(TabPageKind page)
         {
             // Recolouring the buttons and swapping the panel contents are laid out once, at
             // ResumeLayout.

@@ -67,7 +67,7 @@ namespace BravoLin.Views.Controls.Perts
             // 
             // gbtnAutoRange
             // 
-            this.gbtnAutoRange.CuntomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.gbtnAutoRange.CustomImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.gbtnAutoRange.DisableImage = null;
             this.gbtnAutoRange.EnableImage = null;
             resources.ApplyResources(this.gbtnAutoRange, "gbtnAutoRange");

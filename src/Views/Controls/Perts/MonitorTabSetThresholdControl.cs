@@ -76,7 +76,7 @@ namespace BravoLin.Views.Controls.Perts
         private GroupBox gboxThresholdAutoCalc;
         private Label lblUnit;
         private Label lblTitleSetPicture;
-        private GradationButton gbtnSatrtCalc;
+        private GradationButton gbtnStartCalc;
         private BorderLabel blblAutoStdTemp;
         private GradationButton gbtnWrite;
         private Panel pnlTitle;
@@ -219,7 +219,7 @@ namespace BravoLin.Views.Controls.Perts
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
         /// <param name="e">イベント引数</param>
-        private void gbtnSatrtCalc_Click(object sender, EventArgs e)
+        private void gbtnStartCalc_Click(object sender, EventArgs e)
         {
             using (CautionThresholdSetDialog dialog = new CautionThresholdSetDialog())
             {
@@ -323,7 +323,7 @@ namespace BravoLin.Views.Controls.Perts
         public void Initialize(DevSet devSet)
         {
             // 計算開始ボタンを無効化
-            this.gbtnSatrtCalc.Enabled = false;
+            this.gbtnStartCalc.Enabled = false;
 
             this.devSetInfo = devSet;
 
@@ -382,7 +382,7 @@ namespace BravoLin.Views.Controls.Perts
             sensorRow.Cells[(int)SegListClmIndex.MaxTemp].Value = Constants.CnvTempToDispValue(segTemp.InternalMaxTemp);
 
             // 計算開始ボタンを有効化
-            this.gbtnSatrtCalc.Enabled = true;
+            this.gbtnStartCalc.Enabled = true;
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ namespace BravoLin.Views.Controls.Perts
             this.blblAutoStdTemp = new BorderLabel();
             this.lblUnit = new Label();
             this.lblTitleSetPicture = new Label();
-            this.gbtnSatrtCalc = new GradationButton();
+            this.gbtnStartCalc = new GradationButton();
             this.pnlTabPage3.SuspendLayout();
             this.pnlUnit.SuspendLayout();
             this.pnlTitle.SuspendLayout();
@@ -787,7 +787,7 @@ namespace BravoLin.Views.Controls.Perts
 
             // gbtnWrite
             resources.ApplyResources(this.gbtnWrite, "gbtnWrite");
-            this.gbtnWrite.CuntomImageAlign = ContentAlignment.MiddleCenter;
+            this.gbtnWrite.CustomImageAlign = ContentAlignment.MiddleCenter;
             this.gbtnWrite.DisableImage = null;
             this.gbtnWrite.EnableImage = null;
             this.gbtnWrite.ImageOffset = new Point(0, 0);
@@ -800,7 +800,7 @@ namespace BravoLin.Views.Controls.Perts
             this.gboxThresholdAutoCalc.Controls.Add(this.blblAutoStdTemp);
             this.gboxThresholdAutoCalc.Controls.Add(this.lblUnit);
             this.gboxThresholdAutoCalc.Controls.Add(this.lblTitleSetPicture);
-            this.gboxThresholdAutoCalc.Controls.Add(this.gbtnSatrtCalc);
+            this.gboxThresholdAutoCalc.Controls.Add(this.gbtnStartCalc);
             this.gboxThresholdAutoCalc.ForeColor = Color.White;
             this.gboxThresholdAutoCalc.Name = "gboxThresholdAutoCalc";
             this.gboxThresholdAutoCalc.TabStop = false;
@@ -824,15 +824,15 @@ namespace BravoLin.Views.Controls.Perts
             this.lblTitleSetPicture.ForeColor = Color.White;
             this.lblTitleSetPicture.Name = "lblTitleSetPicture";
 
-            // gbtnSatrtCalc
-            resources.ApplyResources(this.gbtnSatrtCalc, "gbtnSatrtCalc");
-            this.gbtnSatrtCalc.CuntomImageAlign = ContentAlignment.MiddleCenter;
-            this.gbtnSatrtCalc.DisableImage = null;
-            this.gbtnSatrtCalc.EnableImage = null;
-            this.gbtnSatrtCalc.ImageOffset = new Point(0, 0);
-            this.gbtnSatrtCalc.Name = "gbtnSatrtCalc";
-            this.gbtnSatrtCalc.UseVisualStyleBackColor = true;
-            this.gbtnSatrtCalc.Click += new EventHandler(this.gbtnSatrtCalc_Click);
+            // gbtnStartCalc
+            resources.ApplyResources(this.gbtnStartCalc, "gbtnStartCalc");
+            this.gbtnStartCalc.CustomImageAlign = ContentAlignment.MiddleCenter;
+            this.gbtnStartCalc.DisableImage = null;
+            this.gbtnStartCalc.EnableImage = null;
+            this.gbtnStartCalc.ImageOffset = new Point(0, 0);
+            this.gbtnStartCalc.Name = "gbtnStartCalc";
+            this.gbtnStartCalc.UseVisualStyleBackColor = true;
+            this.gbtnStartCalc.Click += new EventHandler(this.gbtnStartCalc_Click);
 
             // MonitorTabSetThresholdControl
             resources.ApplyResources(this, "$this");

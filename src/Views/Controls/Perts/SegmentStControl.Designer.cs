@@ -25,7 +25,7 @@ namespace BravoLin.Views.Controls.Perts
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SegmentStControl));
-			this.pnlBacgroud = new System.Windows.Forms.Panel();
+			this.pnlBackground = new System.Windows.Forms.Panel();
 			this.pnlCaution = new System.Windows.Forms.Panel();
 			this.lblTDif = new System.Windows.Forms.Label();
 			this.lblTTemp = new System.Windows.Forms.Label();
@@ -41,7 +41,7 @@ namespace BravoLin.Views.Controls.Perts
 			this.lblCurTemperature = new System.Windows.Forms.Label();
 			this.lblTMaxTemperature = new System.Windows.Forms.Label();
 			this.lblTCurTemperature = new System.Windows.Forms.Label();
-			this.pnlBacgroud.SuspendLayout();
+			this.pnlBackground.SuspendLayout();
 			this.pnlCaution.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pctBoxCautionTmp)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pctBoxCautionDif)).BeginInit();
@@ -50,14 +50,14 @@ namespace BravoLin.Views.Controls.Perts
 			this.pnlCurTemperature.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// pnlBacgroud
+			// pnlBackground
 			// 
-			resources.ApplyResources(this.pnlBacgroud, "pnlBacgroud");
-			this.pnlBacgroud.BackColor = System.Drawing.Color.Black;
-			this.pnlBacgroud.Controls.Add(this.pnlCaution);
-			this.pnlBacgroud.Controls.Add(this.lblNo);
-			this.pnlBacgroud.Controls.Add(this.pnlTemperature);
-			this.pnlBacgroud.Name = "pnlBacgroud";
+			resources.ApplyResources(this.pnlBackground, "pnlBackground");
+			this.pnlBackground.BackColor = System.Drawing.Color.Black;
+			this.pnlBackground.Controls.Add(this.pnlCaution);
+			this.pnlBackground.Controls.Add(this.lblNo);
+			this.pnlBackground.Controls.Add(this.pnlTemperature);
+			this.pnlBackground.Name = "pnlBackground";
 			// 
 			// pnlCaution
 			// 
@@ -174,10 +174,10 @@ namespace BravoLin.Views.Controls.Perts
 			// 
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.Controls.Add(this.pnlBacgroud);
+			this.Controls.Add(this.pnlBackground);
 			this.Name = "SegmentStControl";
 			this.Load += new System.EventHandler(this.SegmentStControl_Load);
-			this.pnlBacgroud.ResumeLayout(false);
+			this.pnlBackground.ResumeLayout(false);
 			this.pnlCaution.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pctBoxCautionTmp)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pctBoxCautionDif)).EndInit();
@@ -193,7 +193,7 @@ namespace BravoLin.Views.Controls.Perts
 
 		#endregion
 
-		private System.Windows.Forms.Panel pnlBacgroud;
+		private System.Windows.Forms.Panel pnlBackground;
 		private System.Windows.Forms.PictureBox pctBoxCautionDif;
 		private System.Windows.Forms.PictureBox pctBoxCautionTmp;
 		private System.Windows.Forms.Panel pnlTemperature;
