@@ -37,8 +37,8 @@ namespace BravoLin.Views.Forms
             lblStatus.Visible = false;
             // Centres the status label horizontally in the content panel. For example, a 400 px
             // panel and a 120 px label give x = 140.
-            int setWidth = (pnlContent.Width - lblStatus.Width) / 2;
-            lblStatus.Location = new Point(setWidth, lblStatus.Location.Y);
+            int x = (pnlContent.Width - lblStatus.Width) / 2;
+            lblStatus.Location = new Point(x, lblStatus.Location.Y);
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace BravoLin.Views.Forms
 		/// <param name="e">マウスイベント引数</param>
 		private void title_MouseDown(object sender, MouseEventArgs e)
 		{
-			if ((e.Button & System.Windows.Forms.MouseButtons.Left) == System.Windows.Forms.MouseButtons.Left)
+			if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
 			{
 				// The form has no border, so dragging the title area is the only way to move it.
 				this.formMovePoint = new Point(e.X, e.Y);
@@ -113,7 +113,7 @@ namespace BravoLin.Views.Forms
 		/// <param name="e">マウスイベント引数</param>
 		private void title_MouseMove(object sender, MouseEventArgs e)
 		{
-			if ((e.Button & System.Windows.Forms.MouseButtons.Left) == System.Windows.Forms.MouseButtons.Left)
+			if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
 			{
 				// e.X and e.Y are relative to the pressed control, which moves with the form. So
 				// the offset from the grab point is the distance dragged, e.g. grabbed at X 10,
@@ -126,9 +126,9 @@ namespace BravoLin.Views.Forms
 
 		private void initialize()
 		{
-			using (var dlgRslt = new ProjectSelectDialog())
+			using (var dialog = new ProjectSelectDialog())
 			{
-				if (dlgRslt.ShowDialog() == DialogResult.Cancel)
+				if (dialog.ShowDialog() == DialogResult.Cancel)
 				{
 					// Cleared before Close so FormClosing neither asks to save nor stops managers
 					// that initManager never started.
@@ -137,7 +137,7 @@ namespace BravoLin.Views.Forms
 					return;
 				}
 
-				initManager(dlgRslt.ProjectFilePath);
+				initManager(dialog.ProjectFilePath);
 
 				// タイトルの初期化
 				initTitle();
@@ -375,12 +375,12 @@ namespace BravoLin.Views.Forms
 
 			if (this.IsConfProjectSave)   // 終了通知でフォームが閉じられる際に二回終了処理が走るのを防止
 			{
-				using (var dlgRslt = new ProjectSaveDialog())
+				using (var dialog = new ProjectSaveDialog())
 				{
 					// 保存確認
-					dlgRslt.ShowDialog();
+					dialog.ShowDialog();
 
-					switch (dlgRslt.DlgResult)
+					switch (dialog.DlgResult)
 					{
 						case ProjectSaveDialog.Result.OverWrite:
 							{
@@ -389,7 +389,7 @@ namespace BravoLin.Views.Forms
 							break;
 						case ProjectSaveDialog.Result.SaveAs:
 							{
-								ProjectManager.GetInstance().Save(dlgRslt.SaveAsFilePath);
+								ProjectManager.GetInstance().Save(dialog.SaveAsFilePath);
 							}
 							break;
 						case ProjectSaveDialog.Result.Cancel:

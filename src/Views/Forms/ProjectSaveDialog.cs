@@ -7,9 +7,9 @@ namespace BravoLin.Views.Forms
     public partial class ProjectSaveDialog : DialogBase
     {
         /// <summary>
-        /// Hides the base class Result; callers get the choice through DlgResult.
+        /// Callers get the choice through DlgResult.
         /// </summary>
-        public new enum Result
+        public enum Result
         {
             OverWrite,
             SaveAs,

@@ -89,8 +89,8 @@ namespace BravoLin.Views.Forms
             // Set the range before Value, because NumericUpDown throws ArgumentOutOfRangeException
             // when Value is outside Minimum to Maximum; a stored interval outside 1 to 99 throws
             // when it is assigned below.
-            nbtnSampling.Minimum = 1;
-            nbtnSampling.Maximum = 99;
+            nbtnSampling.Minimum = ProjectInfo.SamplingInfo.INTERVAL_MIN;
+            nbtnSampling.Maximum = ProjectInfo.SamplingInfo.INTERVAL_MAX;
 
             // プロジェクト情報を初期化
             var project = ProjectManager.GetInstance();
