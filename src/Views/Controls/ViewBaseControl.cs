@@ -111,11 +111,11 @@ namespace BravoLin.Views.Controls
 		{
 			if (comSt is DevStatus)
 			{
-				devStatus = (DevStatus)(object)comSt;
+				devStatus = (DevStatus)comSt;
 			}
 			if (comSt is SensorStatusList)
 			{
-				sStatusList = (SensorStatusList)(object)comSt;
+				sStatusList = (SensorStatusList)comSt;
 			}
 		}
 
@@ -161,11 +161,9 @@ namespace BravoLin.Views.Controls
 			}
 			if ((kind & ComErrorDetectionKind.ComError) == ComErrorDetectionKind.ComError && comIf != null)
 			{
-				bool? isStartProc = comIf.IsStartProc;
-				bool valueOrDefault = isStartProc == true;
 				// A lost link counts only while processing has started and the interface is not
 				// connecting; a null IsStartProc counts as no error.
-				if (isStartProc.HasValue && valueOrDefault == true && !comIf.IsConnecting)
+				if (comIf.IsStartProc == true && !comIf.IsConnecting)
 				{
 					return true;
 				}

@@ -36,9 +36,9 @@ namespace BravoLin.Views.Controls
         // Viewの情報を取得する
         // </summary>
         // <return>Viewの情報</return>
-        public override ViewBaseControl.ViewInfo GetViewInfo()
+        public override ViewInfo GetViewInfo()
         {
-            return new ViewBaseControl.ViewInfo
+            return new ViewInfo
             {
                 VType = Constants.ViewType.Main,
                 Icon = ViewHelper.GetResourceImage("Icon_Home"),
@@ -157,7 +157,7 @@ namespace BravoLin.Views.Controls
             // センサレジスタ接続解除指示発行
             string no = ctl.Info.No;
             ModbusComInterface targetComIf = ModbusComManager.GetInstance().ComIfDic[no];
-            Command cmd = new Command(no, Command.CommandKind.RegSensor, 1);
+            Command cmd = new Command(no, Command.CommandKind.RegSensor, Command.COMMAND_PARAM_1);
             // Awaited rather than blocking, so the form keeps painting while the device answers.
             await targetComIf.Blocking(cmd, true);
 

@@ -274,7 +274,7 @@ namespace BravoLin.Views.Controls
 
             Command cmd = new Command(curDevInfo.No,
                                       Command.CommandKind.ResetMaxTemp,
-                                      1);
+                                      Command.COMMAND_PARAM_1);
             comIf.ReadWriteCom(cmd);
             // リセット実行
             if (!cmd.Result)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using BravoLin.Managers;
 using BravoLin.Managers.ModbusCom;
 using BravoLin.Managers.ModbusCom.ComData;
 using static BravoLin.Managers.ModbusCom.ModbusComInterface;
@@ -298,7 +299,7 @@ namespace BravoLin.Views.Controls
         private void CautionBlinkTimer_Tick(object sender, EventArgs e)
         {
             // セグメント温度表示
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
             {
                 // The names seg00 to seg15 must match the Designer control names. A missing name
                 // gives null and a NullReferenceException.
@@ -386,13 +387,12 @@ namespace BravoLin.Views.Controls
             // セグメントフレーム部品
             foreach (var kvp in segNoTableDic[curDevInfo.CurrentSensorInfo.AngleKind])
             {
-                // 32767 is the largest short value. It is the placeholder until the first poll
-                // replaces it.
+                // short.MaxValue is the placeholder until the first poll replaces it.
                 TemperatureStData tempStInfo = new TemperatureStData()
                 {
                     SNo = kvp.Value,
-                    CurrentTemp = 32767,
-                    MaxTemp = 32767,
+                    CurrentTemp = short.MaxValue,
+                    MaxTemp = short.MaxValue,
                     TempSt = CautionStatus.None,
                     DifTempSt = CautionStatus.None
                 };
@@ -403,8 +403,8 @@ namespace BravoLin.Views.Controls
             // センサー部品
             var sensorInfo = new TemperatureStData()
             {
-                CurrentTemp = 32767,
-                MaxTemp = 32767,
+                CurrentTemp = short.MaxValue,
+                MaxTemp = short.MaxValue,
                 TempSt = CautionStatus.None
             };
             sensorSt.Info = sensorInfo;
@@ -486,7 +486,7 @@ namespace BravoLin.Views.Controls
             if (segTemp.Result)
             {
                 // セグメント温度部品更新
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < ModbusComMos.MAX_SEGMENT; i++)
                 {
                     string ctlName = "seg" + i.ToString("D2");
                     SegmentStControl segCtl = pnlSegSt.Controls[ctlName] as SegmentStControl;

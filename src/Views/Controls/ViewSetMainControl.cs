@@ -19,11 +19,11 @@ namespace BravoLin.Views.Controls
         /// Communication errors that light the warning on this screen. NotifyComStatus and
         /// NotifySamplingLogOutputStatus both test against this same set.
         /// </summary>
-        private const ViewBaseControl.ComErrorDetectionKind
-            errDetectkind = ViewBaseControl.ComErrorDetectionKind.Caution |
-                            ViewBaseControl.ComErrorDetectionKind.SensorErrorNonPos |
-                            ViewBaseControl.ComErrorDetectionKind.ComError |
-                            ViewBaseControl.ComErrorDetectionKind.SamplingLogError;
+        private const ComErrorDetectionKind
+            errDetectkind = ComErrorDetectionKind.Caution |
+                            ComErrorDetectionKind.SensorErrorNonPos |
+                            ComErrorDetectionKind.ComError |
+                            ComErrorDetectionKind.SamplingLogError;
         #endregion
 
         #region 種別
@@ -92,9 +92,8 @@ namespace BravoLin.Views.Controls
         public override void InitView()
         {
             ViewHelper.SetScaleDataGridView(this.dgvSensor);
-            // Column 3 is the detail button column (SListClmIndex.DetailBtn). Its caption is set
-            // from resources here.
-            DataGridViewButtonColumn dbc = this.dgvSensor.Columns[3] as DataGridViewButtonColumn;
+            // The detail button column's caption is set from resources here.
+            DataGridViewButtonColumn dbc = this.dgvSensor.Columns[(int)SListClmIndex.DetailBtn] as DataGridViewButtonColumn;
             dbc.Text = ViewHelper.GetResourceStr("Word_Details");
         }
 
@@ -175,7 +174,7 @@ namespace BravoLin.Views.Controls
             string resu;
             // Names are kept to 32 characters by length. Text over the limit is replaced by the
             // truncated string, which fires this handler again.
-            if (ViewHelper.IsStrLengthOver(txt.Text, 32, out resu))
+            if (ViewHelper.IsStrLengthOver(txt.Text, ProjectDeviceInfo.DEVICE_NAME_BYTE_NUM_MAX, out resu))
             {
                 txt.Text = resu;
                 txt.Select(txt.Text.Length, 0);     //カーソルを末尾に移動
@@ -431,7 +430,7 @@ namespace BravoLin.Views.Controls
             this.gbtnStartMonitor.Enabled = false;
 
             //別センサー検索結果の参照
-            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.RefSensorSearchRes, 1);
+            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.RefSensorSearchRes, Command.COMMAND_PARAM_1);
             this.comIf.ReadWriteCom(cmd);
             if( !cmd.Result )
             {
@@ -445,7 +444,7 @@ namespace BravoLin.Views.Controls
             }
 
             //すべてのセンサー登録(これはエラーになったら止める)
-            Command cmd2 = new Command(this.curDevInfo.No, Command.CommandKind.RegSensor, 2);
+            Command cmd2 = new Command(this.curDevInfo.No, Command.CommandKind.RegSensor, Command.COMMAND_PARAM_2);
             // Sensor registration runs as a blocking command and is awaited, reconnection included.
             // notifyMonitor ignores notices while IsBlocking is true.
             await this.comIf.Blocking(cmd2, true);
@@ -555,7 +554,7 @@ namespace BravoLin.Views.Controls
             this.blblIpAdr.Text = this.curDevInfo.IpAddress;
 
             //測定モードになっていなかったらモードチェンジ
-            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.ChangeSensorMode, 0);
+            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.ChangeSensorMode, Command.COMMAND_PARAM_0);
             // The result decides whether this screen can be used. On failure the settings are not
             // read and monitoring does not start.
             this.comIf.ReadWriteCom(cmd);
@@ -831,7 +830,7 @@ namespace BravoLin.Views.Controls
         /// <returns>true:成功</returns>
         private async Task<bool> procDeviceReset()
         {
-            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.SoftwareReset, 1);
+            Command cmd = new Command(this.curDevInfo.No, Command.CommandKind.SoftwareReset, Command.COMMAND_PARAM_1);
             // Blocking is awaited, so the result is read only after the command has finished.
             await this.comIf.Blocking(cmd, true);
             return cmd.Result;

@@ -110,7 +110,7 @@ namespace BravoLin.Views.Controls
 			if (sStatusList.Result)
 			{
 				// First throws if the status list has no entry for the current sensor number.
-				if (!sStatusList.StatusList.Where((SensorStatus s) => s.SensorNo == curDevInfo.CurrentSensorInfo.No).First().IsComError)
+				if (!sStatusList.StatusList.Where(s => s.SensorNo == curDevInfo.CurrentSensorInfo.No).First().IsComError)
 				{
 					setOperationEnabled(isEnabled: true);
 					return;
@@ -120,8 +120,8 @@ namespace BravoLin.Views.Controls
 			}
 			else
 			{
-				string warningMsg2 = ViewHelper.GetResourceStr("Msg_ComError");
-				setOperationEnabled(isEnabled: false, warningMsg2);
+				string warningMsg = ViewHelper.GetResourceStr("Msg_ComError");
+				setOperationEnabled(isEnabled: false, warningMsg);
 			}
 		}
 
@@ -160,8 +160,8 @@ namespace BravoLin.Views.Controls
 			nbtnRangeLower.Maximum = 999.9m;
 			// Auto range widened the cross-limits first so a new lower or upper value outside the
 			// current pair is not rejected by NumericUpDown.
-			nbtnRangeLower.Value = (decimal)((double)minVal / 10.0);
-			nbtnRangeUpper.Value = (decimal)((double)maxVal / 10.0);
+			nbtnRangeLower.Value = (decimal)(minVal / 10.0);
+			nbtnRangeUpper.Value = (decimal)(maxVal / 10.0);
 		}
 
 		private void gbtnRotation_Click(object sender, EventArgs e)
@@ -280,9 +280,9 @@ namespace BravoLin.Views.Controls
 			if (curDevInfo.CurrentSensorInfo.IsImageError)
 			{
 				curDevInfo.CurrentSensorInfo.IsImageError = false;
-				using (MessageDialog messageDialog2 = new MessageDialog())
+				using (MessageDialog messageDialog = new MessageDialog())
 				{
-					messageDialog2.ShowDialog(this, ViewHelper.GetResourceStr("Msg_ImageError"));
+					messageDialog.ShowDialog(this, ViewHelper.GetResourceStr("Msg_ImageError"));
 				}
 			}
 		}
@@ -390,7 +390,7 @@ namespace BravoLin.Views.Controls
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BravoLin.Views.Controls.ViewSetSensorControl));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ViewSetSensorControl));
 			this.lblTitleSetHeatImage = new System.Windows.Forms.Label();
 			this.gbtnRegPos = new BravoLin.Views.Controls.Perts.GradationButton();
 			this.gboxColorScale = new System.Windows.Forms.GroupBox();

@@ -97,13 +97,13 @@ namespace BravoLin.Views.Controls.Perts
         {
             // When CurrentTemp equals 32767 the text box is not updated and keeps its previous
             // text.
-            if (info.CurrentTemp != 32767)
+            if (info.CurrentTemp != short.MaxValue)
             {
                 txtCurTemperature.Text = info.CurrentTempDispValue;
             }
             // MaxTemp is checked on its own, so one box can update while the other keeps an older
             // value.
-            if (info.MaxTemp != 32767)
+            if (info.MaxTemp != short.MaxValue)
             {
                 txtTMaxTemperature.Text = info.MaxTempDispValue;
             }

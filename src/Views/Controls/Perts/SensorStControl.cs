@@ -85,13 +85,13 @@ namespace BravoLin.Views.Controls.Perts
         private void refreshStInfo(TemperatureStData info)
         {
             // When CurrentTemp equals 32767 the text box keeps its previous text.
-            if (info.CurrentTemp != 32767)
+            if (info.CurrentTemp != short.MaxValue)
             {
                 txtCurTemperature.Text = info.CurrentTempDispValue;
             }
             // MaxTemp is checked separately, so the two boxes can show values from different
             // refreshes.
-            if (info.MaxTemp != 32767)
+            if (info.MaxTemp != short.MaxValue)
             {
                 txtTMaxTemperature.Text = info.MaxTempDispValue;
             }
