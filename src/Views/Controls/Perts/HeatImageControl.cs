@@ -412,10 +412,10 @@ namespace BravoLin.Views.Controls.Perts
             int lineW = (int)(point.X / cellSize);
             // A point on the right or bottom edge would fall into cell 32, so it is clamped to 31.
             // Only the upper end is clamped here.
-            if (lineW >= HeatImageControl.CELL_LINE_NUM) lineW = 31;
+            if (lineW >= CELL_LINE_NUM) lineW = 31;
 
             int lineH = (int)(point.Y / cellSize);
-            if (lineH >= HeatImageControl.CELL_LINE_NUM) lineH = 31;
+            if (lineH >= CELL_LINE_NUM) lineH = 31;
 
 
             int index = 0;
@@ -425,27 +425,27 @@ namespace BravoLin.Views.Controls.Perts
                 case Constants.AngleKind.Angle0:
                     // Row-major index into the 32 x 32 value array. With the same point (15, 25)
                     // this gives 1 + 2 * 32 = 65.
-                    index = lineW + (lineH * HeatImageControl.CELL_LINE_NUM);
+                    index = lineW + (lineH * CELL_LINE_NUM);
                     break;
                 //90°
                 case Constants.AngleKind.Angle90:
                     // At 90° the picture column counts back from the last data row and the picture
                     // row gives the data column. Example: a 320-pixel box gives 10-pixel cells, so
                     // point (15, 25) is lineW 1, lineH 2, and this gives (32 - 2) * 32 + 2 = 962.
-                    index = (HeatImageControl.CELL_LINE_NUM - (lineW + 1)) * HeatImageControl.CELL_LINE_NUM + lineH;
+                    index = (CELL_LINE_NUM - (lineW + 1)) * CELL_LINE_NUM + lineH;
                     break;
                 //180°
                 case Constants.AngleKind.Angle180:
                     // At 180° both the column and the row are mirrored. With the same point this
                     // gives (32 - 2) + (32 - 3) * 32 = 958.
-                    index = HeatImageControl.CELL_LINE_NUM - (lineW + 1) + (HeatImageControl.CELL_LINE_NUM - (lineH + 1)) * HeatImageControl.CELL_LINE_NUM;
+                    index = CELL_LINE_NUM - (lineW + 1) + (CELL_LINE_NUM - (lineH + 1)) * CELL_LINE_NUM;
                     break;
                 //270°
                 case Constants.AngleKind.Angle270:
                     // At 270° the picture column gives the data row and the picture row counts
                     // back from the last data column. With the same point this gives 1 * 32 + (32
                     // - 3) = 61.
-                    index = lineW * HeatImageControl.CELL_LINE_NUM + (HeatImageControl.CELL_LINE_NUM - (lineH + 1));
+                    index = lineW * CELL_LINE_NUM + (CELL_LINE_NUM - (lineH + 1));
                     break;
             }
             // -1 means no reading. The timer callback shows nothing for it.

@@ -27,9 +27,7 @@ namespace BravoLin.Views.Controls.Perts
         {
             base.OnPaint(pevent);
 
-            {
-                drawImage();
-            }
+            drawImage();
         }
 
 
